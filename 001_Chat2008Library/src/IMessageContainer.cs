@@ -1,0 +1,11 @@
+using System.Text;
+
+namespace Chat2008.Library
+{
+	public interface IMessageContainer
+	{
+		StringBuilder History{get;}
+		void Clear();
+		void AddMessage(string msg);
+	}
+}

@@ -1,0 +1,82 @@
+using System.Data.SqlClient;
+using System.Data;
+
+namespace Chat2008.SqlProvider
+{
+    public class SqlHelper
+    {
+        private static SqlHelper _Instance = null;
+        public static SqlHelper Instance
+        {
+            get 
+            {
+                if (_Instance == null)
+                    _Instance = new SqlHelper();
+                return _Instance;
+            }
+        }
+
+        /// <summary>
+        /// 返回SQL Server的连接字符串
+        /// </summary>
+        public string ConnectionString
+        {
+            get 
+            {
+                string connstr="Data Source=dbhost.example\\SQLEXPRESS;Initial Catalog=MsgCenter; User Id=sa;Password =<password>;Connect Timeout=200";
+                return connstr; 
+            }
+        }
+
+        /// <summary>
+        /// 根据SQL语句返回一个DataSet结果集
+        /// </summary>
+        /// <param name="sql"></param>
+        /// <returns></returns>
+        public DataSet GetDataSet(string sql)
+        {
+            SqlConnection conn = new SqlConnection(ConnectionString);
+
+            conn.Open();
+            SqlCommand command = new SqlCommand(sql, conn);
+            command.CommandTimeout = 200;
+            DataSet ds = new DataSet();
+            SqlDataAdapter adapter = new SqlDataAdapter(command);
+            adapter.Fill(ds);
+
+            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+            return ds;
+        }
+
+        public DataTable GetDataTable(string sql)
+        {
+            SqlConnection conn = new SqlConnection(ConnectionString);
+
+            conn.Open();
+            SqlCommand command = new SqlCommand(sql, conn);
+            command.CommandTimeout = 200;
+            DataTable dt = new DataTable();
+            SqlDataAdapter adapter = new SqlDataAdapter(command);
+            adapter.Fill(dt);
+            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+            return dt;
+        }
+
+        /// <summary>
+        /// 执行SQL语句,返回受影响的行数
+        /// </summary>
+        /// <param name="sql"></param>
+        /// <returns></returns>
+        public int ExecuteNonQuery(string sql)
+        {
+            SqlConnection conn = new SqlConnection(ConnectionString);
+
+            conn.Open();
+            SqlCommand command = new SqlCommand(sql, conn);
+            command.CommandTimeout = 600;
+            int ret = command.ExecuteNonQuery();
+            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+            return ret;
+        }
+    }
+}
