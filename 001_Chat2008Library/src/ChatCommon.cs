@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using PelsaTec.Chat2010.Library;
 
 
 namespace Chat2008.Library

@@ -1,4 +1,5 @@
 using System.Collections;
+using PelsaTec.Chat2010.Library;
 
 namespace Chat2008.Library
 {

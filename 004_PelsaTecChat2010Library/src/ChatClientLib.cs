@@ -8,7 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Drawing;
-using PelsaTec.Chat2010.SqlProvider;
+using ixmedex.Chat2010.SqlProvider;
 
 namespace PelsaTec.Chat2010.Library
 {

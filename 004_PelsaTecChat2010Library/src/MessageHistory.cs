@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using PelsaTec.Chat2010.SqlProvider;
+using ixmedex.Chat2010.SqlProvider;
 
 namespace PelsaTec.Chat2010.Library
 {

@@ -1,3 +1,5 @@
+using PelsaTec.Chat2010.Library;
+
 namespace ixmedex.Chat2010.Library {
     /// <summary>
     /// Values are explicit and 2 is skipped, so cast stored IDs by number, not position.

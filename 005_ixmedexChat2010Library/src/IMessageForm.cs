@@ -1,3 +1,5 @@
+using PelsaTec.Chat2010.Library;
+
 namespace ixmedex.Chat2010.Library {
     public interface IMessageForm{
         /// <summary>
