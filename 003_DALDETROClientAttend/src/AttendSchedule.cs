@@ -697,7 +697,7 @@ namespace DALDETRO.Client.Attend {
 				// The match is by ToString text, so elementValue has to format the same way as the
 				// stored value. When dislock is true, every element is unlocked, not only the
 				// matching one.
-				if(element.Value.ToString() == elementValue.ToString()) element.SetShift(shiftCode);
+				if(element.Value != null && element.Value.ToString() == elementValue.ToString()) element.SetShift(shiftCode);
 				if(dislock) element.UnlockEditor();
 			}
 		}

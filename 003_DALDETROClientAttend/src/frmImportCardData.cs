@@ -625,6 +625,7 @@ namespace DALDETRO.Client.Attend
 
                             //转换资料
                             SetFiscalNoNullValue();
+                            CheckDirectoryExist();
 
                             CreateDataXml(_DataBinder, _dataXmlDirectory + _dataXmlFileName + ".xml");
                             _saveRowsCount = ConvertEx.ToInt(txtSave.Text);

@@ -27,6 +27,20 @@ namespace DALDETRO.Client.Attend
         private PerformanceProxy _DataProxy;    // By convension, name the first proxy instance "_DataProxy", other proxies keep their own name
         #endregion
 
+        public frmPerformance()
+        {
+            InitializeComponent();
+
+            _DataProxy = new PerformanceProxy();
+            _SummaryView = gvMaster;
+
+            gcPerformance.UseEmbeddedNavigator = true;
+            gcPerformance.EmbeddedNavigator.ButtonClick += new NavigatorButtonClickEventHandler(OnDetailNavigatorButtonClick);
+
+            DoControlInitValue();
+            ShowSummary();
+        }
+
         /// <summary>
         /// Limits the search date range to the HR attendance period rather than calendar dates.
         /// </summary>

@@ -60,6 +60,26 @@ namespace DALDETRO.Client.Attend
         private string _cate2;
         private int _ColumnSize;
 
+        public frmRule()
+        {
+            InitializeComponent();
+
+            _DataProxy = new RuleProxy();
+            _SummaryView = gvSummary;
+            _CurrentBusiness = new DataSet();
+
+            _cate1 = LAN.GetMsg(this, "FigureProject");
+            _cate2 = LAN.GetMsg(this, "SelectProject");
+            _Font = new Font(this.Font, FontStyle.Bold);
+            _DetailFont = this.Font;
+            _ColumnSize = 200;
+
+            BingdingVDetailCategoryRow();
+            BingdingVDetailEditorRow();
+
+            vGridRuleDetail.ValidatingEditor += new BaseContainerValidateEditorEventHandler(OnValidatingEditor);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

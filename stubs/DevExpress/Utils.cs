@@ -11,6 +11,7 @@ namespace DevExpress.Utils
     {
         private readonly Control _owner;
         private readonly AppearanceOptions _options = new AppearanceOptions();
+        private readonly TextOptions _textOptions = new TextOptions();
         private Color _backColor = Color.Empty;
         private Color _foreColor = Color.Empty;
 
@@ -18,6 +19,10 @@ namespace DevExpress.Utils
         public AppearanceObject(Control owner) { _owner = owner; }
 
         public AppearanceOptions Options { get { return _options; } }
+        public TextOptions TextOptions { get { return _textOptions; } }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public Font Font { get; set; }
 
         public Color BackColor
         {
@@ -40,5 +45,7 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseImage { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseTextOptions { get; set; }
     }
 }

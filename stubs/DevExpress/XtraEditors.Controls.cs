@@ -6,6 +6,10 @@ namespace DevExpress.XtraEditors.Controls
     /// </summary>
     public enum BorderStyles
     {
-        Simple
+        Simple,
+        HotFlat,
+        UltraFlat,
+        NoBorder,
+        Office2003
     }
 }

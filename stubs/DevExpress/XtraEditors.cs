@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
 
         public new BorderStyles BorderStyle
         {
-            set { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+            set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
 
         // 中途出错跳过 EndInit 也不能冻结面板，所以两者都不做事

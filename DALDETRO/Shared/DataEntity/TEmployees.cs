@@ -1,0 +1,10 @@
+namespace DALDETRO.Shared.DataEntity
+{
+    /// <summary>
+    /// 员工
+    /// </summary>
+    public class TEmployees
+    {
+        public const string FiscalNo = "FiscalNo";
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DALDETRO.Client.Attend;
+using DALDETRO.Client.DataProxy.AttendSystem;
+using DALDETRO.Shared.Common;
+
+namespace Attend.Example
+{
+    /// <summary>
+    /// 示例入口：读取考勤客户端的设置，显示示例窗体
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            try
+            {
+                FactorySettings.Load();
+                Application.Run(new frmExample());
+            }
+            catch (Exception ex)
+            {
+                Msg.ShowException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 当前粮期的排班日历（绑定班次）、批号输入框，以及打开未确认考勤数据的按钮
+    /// </summary>
+    class frmExample : Form
+    {
+        private readonly AttendSchedule schedule = new AttendSchedule();
+        private readonly UCBatchNo batchNo = new UCBatchNo();
+        private readonly Button btnUnconfirmed = new Button();
+
+        public frmExample()
+        {
+            Text = "考勤示例";
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            Padding = new Padding(10);
+            schedule.Location = new Point(10, 10);
+            btnUnconfirmed.Text = "未确认的考勤数据";
+            btnUnconfirmed.Size = new Size(130, 25);
+            btnUnconfirmed.Click += delegate
+            {
+                frmUnconfirmedAttendData.Execute(AttendProxy.GetUnconfirmedAttendData(FactorySettings.CurrentSettings.AttendPeriod, ""));
+            };
+            Controls.Add(schedule);
+            Controls.Add(batchNo);
+            Controls.Add(btnUnconfirmed);
+        }
+
+        // 日历自己的 Load 会隐藏所有单元格，所以待窗体载入后再排班
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            try
+            {
+                schedule.PeriodData = AttendProxy.HrPeriodData;
+                schedule.ShiftData = AttendProxy.ShiftData;
+                schedule.CurrentPeriod = FactorySettings.CurrentSettings.AttendPeriod;
+                schedule.DoSetActivePeriod(schedule.CurrentPeriod);
+                schedule.DoCreateSchedule(schedule.ActivePeriod);
+                schedule.DoFocusCurrentDate();
+                // 日历按字体缩放后，其余两个放在它下方
+                batchNo.Location = new Point(10, schedule.Bottom + 12);
+                btnUnconfirmed.Location = new Point(batchNo.Right + 20, schedule.Bottom + 10);
+            }
+            catch (Exception ex)
+            {
+                Msg.ShowException(ex);
+            }
+        }
+    }
+}

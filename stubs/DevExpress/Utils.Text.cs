@@ -1,0 +1,29 @@
+// 替身：DevExpress.Utils 中文字对齐、格式与编辑方式的类型
+namespace DevExpress.Utils
+{
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public enum WordWrap { Default, Wrap, NoWrap }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
+
+    /// <summary>
+    /// 文字选项，只作记录
+    /// </summary>
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+    }
+
+    /// <summary>
+    /// 显示格式：FormatString 用于显示的文字（如 0.00、yyyy-MM-dd）
+    /// </summary>
+    public class FormatInfo
+    {
+        public string FormatString { get; set; }
+        public FormatType FormatType { get; set; }
+    }
+}
