@@ -35,6 +35,7 @@ namespace DevExpress.XtraGrid
             Grid.AllowUserToDeleteRows = false;
             Grid.MultiSelect = false;
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.EditMode = DataGridViewEditMode.EditOnEnter;
             Grid.RowHeadersWidth = 24;
             Grid.BackgroundColor = System.Drawing.SystemColors.Window;
             Controls.Add(Grid);
