@@ -159,20 +159,28 @@ namespace Tests
             string file = Path.Combine(Path.GetTempPath(), "unconfirmed_" + Guid.NewGuid().ToString("N") + ".xls");
             OnNextDialog(dialog =>
             {
-                // 保存对话框（mono）：文件名框是唯一可键入的下拉框，“保存”是确认按钮
-                OnNextDialog(save =>
-                {
-                    List<Control> all = new List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { foreach (Control k in c.Controls) { all.Add(k); walk(k); } };
-                    walk(save);
-                    all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    ((IButtonControl)save.AcceptButton).PerformClick();
-                });
                 Find<SimpleButton>(dialog, "btnExport").PerformClick();
                 dialog.Close();
             });
+            // 保存对话框（mono）：文件名框是唯一可键入的下拉框，“保存”是确认按钮。
+            // mono 记住的上次文件夹不存在时改从桌面开始，桌面也不存在就拒绝保存，所以先备好桌面
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            EventHandler idle = null;
+            idle = delegate
+            {
+                Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                if (save == null) return;
+                Application.Idle -= idle;
+                List<Control> all = new List<Control>();
+                Action<Control> walk = null;
+                walk = c => { foreach (Control k in c.Controls) { all.Add(k); walk(k); } };
+                walk(save);
+                all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ((IButtonControl)save.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
             frmUnconfirmedAttendData.Execute(AttendProxy.GetUnconfirmedAttendData(FactorySettings.CurrentSettings.AttendPeriod, ""));
+            Application.Idle -= idle;
             RethrowDialogError();
 
             Assert.Equal(new[] { "导出完成。" }, _messages);

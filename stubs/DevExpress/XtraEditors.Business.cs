@@ -110,6 +110,9 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class SimpleButton : Button
     {
+        // 高 21 时 mono 的按钮放不下一行文字就不画，缩小边距后才画得出
+        public SimpleButton() { Padding = new Padding(-2); }
+
         public BorderStyles ButtonStyle { get; set; }
     }
 
