@@ -20,7 +20,7 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public DataTable GetMasterByKey(string key, string businessName)
         {
-            DataTable table = Fill("SELECT CardNo, AttendDateTime, DeviceID, FiscalNo, State FROM dbo.RawData WHERE 1=0");
+            DataTable table = SqlData.Fill("SELECT CardNo, AttendDateTime, DeviceID, FiscalNo, State FROM dbo.RawData WHERE 1=0").Tables[0];
             foreach (string name in RawColumns)
                 table.Columns[name].ColumnName = name;
             return table;
@@ -31,8 +31,8 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public void SetDeviceType(RadioGroup editor, string usageType)
         {
-            DataTable types = Fill("SELECT DISTINCT DeviceType FROM dbo.Device WHERE UsageType = @UsageType",
-                new SqlParameter("@UsageType", usageType));
+            DataTable types = SqlData.Fill("SELECT DISTINCT DeviceType FROM dbo.Device WHERE UsageType = @UsageType",
+                new SqlParameter("@UsageType", usageType)).Tables[0];
             editor.EditValue = "";
             foreach (RadioGroupItem item in editor.Properties.Items)
             {
@@ -49,9 +49,9 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public void SetDevices(LookUpEdit editor, string usageType, string deviceType)
         {
-            editor.Properties.DataSource = Fill("SELECT DeviceId, Location, Description, ConnectPort, ComPort, NetAddr, NetPort FROM dbo.Device"
+            editor.Properties.DataSource = SqlData.Fill("SELECT DeviceId, Location, Description, ConnectPort, ComPort, NetAddr, NetPort FROM dbo.Device"
                 + " WHERE UsageType = @UsageType AND DeviceType = @DeviceType ORDER BY DeviceId",
-                new SqlParameter("@UsageType", usageType), new SqlParameter("@DeviceType", deviceType));
+                new SqlParameter("@UsageType", usageType), new SqlParameter("@DeviceType", deviceType)).Tables[0];
         }
 
         /// <summary>
@@ -62,26 +62,20 @@ namespace DALDETRO.Client.DataProxy
             SaveResult result = new SaveResult();
             try
             {
-                using (SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString))
+                using (SqlConnection conn = SqlData.Open())
+                using (SqlTransaction tran = conn.BeginTransaction())
                 {
-                    conn.Open();
-                    using (SqlTransaction tran = conn.BeginTransaction())
+                    foreach (DataRow row in data.Rows)
                     {
-                        foreach (DataRow row in data.Rows)
-                        {
-                            using (SqlCommand cmd = new SqlCommand("INSERT INTO dbo.RawData (CardNo, AttendDateTime, DeviceID, FiscalNo, State)"
-                                + " VALUES (@CardNo, @AttendDateTime, @DeviceID, @FiscalNo, @State)", conn, tran))
-                            {
-                                cmd.Parameters.AddWithValue("@CardNo", Value(row, TRawData.CardNo));
-                                cmd.Parameters.AddWithValue("@AttendDateTime", ConvertEx.ToDateTime(Value(row, TRawData.AttendDateTime)));
-                                cmd.Parameters.AddWithValue("@DeviceID", Value(row, TRawData.DeviceID));
-                                cmd.Parameters.AddWithValue("@FiscalNo", Value(row, TRawData.FiscalNo));
-                                cmd.Parameters.AddWithValue("@State", Value(row, TRawData.State));
-                                cmd.ExecuteNonQuery();
-                            }
-                        }
-                        tran.Commit();
+                        SqlData.Execute(conn, tran, "INSERT INTO dbo.RawData (CardNo, AttendDateTime, DeviceID, FiscalNo, State)"
+                            + " VALUES (@CardNo, @AttendDateTime, @DeviceID, @FiscalNo, @State)",
+                            new SqlParameter("@CardNo", Value(row, TRawData.CardNo)),
+                            new SqlParameter("@AttendDateTime", ConvertEx.ToDateTime(Value(row, TRawData.AttendDateTime))),
+                            new SqlParameter("@DeviceID", Value(row, TRawData.DeviceID)),
+                            new SqlParameter("@FiscalNo", Value(row, TRawData.FiscalNo)),
+                            new SqlParameter("@State", Value(row, TRawData.State)));
                     }
+                    tran.Commit();
                 }
                 result.Success = true;
             }
@@ -98,16 +92,5 @@ namespace DALDETRO.Client.DataProxy
             return row.Table.Columns.Contains(column) ? ConvertEx.ToString(row[column]) : string.Empty;
         }
 
-        private static DataTable Fill(string sql, params SqlParameter[] parameters)
-        {
-            using (SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(sql, conn))
-            {
-                adapter.SelectCommand.Parameters.AddRange(parameters);
-                DataTable table = new DataTable();
-                adapter.Fill(table);
-                return table;
-            }
-        }
     }
 }

@@ -22,7 +22,7 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public DataTable BingdingVDetailCategory()
         {
-            return Fill("SELECT ItemFieldName, ItemName, ItemSQLType, ItemDefault FROM dbo.AttendDefItems ORDER BY ItemIndex").Tables[0];
+            return SqlData.Fill("SELECT ItemFieldName, ItemName, ItemSQLType, ItemDefault FROM dbo.AttendDefItems ORDER BY ItemIndex").Tables[0];
         }
 
         /// <summary>
@@ -30,12 +30,12 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public DataTable GetSummaryBySql(string sql)
         {
-            return Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE 1=1" + sql + " ORDER BY RuleCode").Tables[0];
+            return SqlData.Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE 1=1" + sql + " ORDER BY RuleCode").Tables[0];
         }
 
         public bool CheckNoExists(string code, string businessName)
         {
-            return Fill("SELECT RuleCode FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode",
+            return SqlData.Fill("SELECT RuleCode FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode",
                 new SqlParameter("@RuleCode", code)).Tables[0].Rows.Count > 0;
         }
 
@@ -62,9 +62,9 @@ namespace DALDETRO.Client.DataProxy
         public DataSet GetBusinessByKey(string ruleCode)
         {
             SqlParameter[] key = { new SqlParameter("@RuleCode", ruleCode) };
-            DataSet ds = Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", key);
+            DataSet ds = SqlData.Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", key);
             ds.Tables[0].TableName = TRule.TableName;
-            DataTable detail = Fill("SELECT * FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode",
+            DataTable detail = SqlData.Fill("SELECT * FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode",
                 new SqlParameter("@RuleCode", ruleCode)).Tables[0];
             ds.Tables.Add(Move(detail, TRuleDetail.TableName));
             return ds;
@@ -83,7 +83,7 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public void FlagLockBusiness(DataRow summaryRow)
         {
-            Execute("UPDATE dbo." + TRule.TableName + " SET FlagLock = 'Y' WHERE RuleCode = @RuleCode", Key(summaryRow));
+            SqlData.Execute("UPDATE dbo." + TRule.TableName + " SET FlagLock = 'Y' WHERE RuleCode = @RuleCode", Key(summaryRow));
             summaryRow[FlagLock] = "Y";
             summaryRow.AcceptChanges();
         }
@@ -94,9 +94,9 @@ namespace DALDETRO.Client.DataProxy
         public void AddSummary(DataSet business)
         {
             if (!business.Tables.Contains(TRule.TableName))
-                business.Tables.Add(Move(Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE 1=0").Tables[0], TRule.TableName));
+                business.Tables.Add(Move(SqlData.Fill("SELECT RuleCode, Note, FlagLock FROM dbo." + TRule.TableName + " WHERE 1=0").Tables[0], TRule.TableName));
             if (!business.Tables.Contains(TRuleDetail.TableName))
-                business.Tables.Add(Move(Fill("SELECT * FROM dbo." + TRuleDetail.TableName + " WHERE 1=0").Tables[0], TRuleDetail.TableName));
+                business.Tables.Add(Move(SqlData.Fill("SELECT * FROM dbo." + TRuleDetail.TableName + " WHERE 1=0").Tables[0], TRuleDetail.TableName));
 
             DataTable summary = business.Tables[TRule.TableName];
             summary.Clear();
@@ -120,11 +120,11 @@ namespace DALDETRO.Client.DataProxy
         public bool DeleteBusiness(DataTable summary, int dataRowIndex)
         {
             DataRow row = summary.Rows[dataRowIndex];
-            using (SqlConnection conn = Open())
+            using (SqlConnection conn = SqlData.Open())
             using (SqlTransaction tran = conn.BeginTransaction())
             {
-                Execute(conn, tran, "DELETE FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode", Key(row));
-                int count = Execute(conn, tran, "DELETE FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", Key(row));
+                SqlData.Execute(conn, tran, "DELETE FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode", Key(row));
+                int count = SqlData.Execute(conn, tran, "DELETE FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", Key(row));
                 tran.Commit();
                 return count > 0;
             }
@@ -152,16 +152,16 @@ namespace DALDETRO.Client.DataProxy
             string code = ConvertEx.ToString(header[TRule.RuleCode]);
             try
             {
-                using (SqlConnection conn = Open())
+                using (SqlConnection conn = SqlData.Open())
                 using (SqlTransaction tran = conn.BeginTransaction())
                 {
                     SqlParameter[] values = { new SqlParameter("@RuleCode", code), new SqlParameter("@Note", header[TRule.Note]), new SqlParameter("@FlagLock", header[FlagLock]) };
                     if (header.RowState == DataRowState.Added)
-                        Execute(conn, tran, "INSERT INTO dbo." + TRule.TableName + " (RuleCode, Note, FlagLock) VALUES (@RuleCode, @Note, @FlagLock)", values);
+                        SqlData.Execute(conn, tran, "INSERT INTO dbo." + TRule.TableName + " (RuleCode, Note, FlagLock) VALUES (@RuleCode, @Note, @FlagLock)", values);
                     else if (header.RowState == DataRowState.Modified)
-                        Execute(conn, tran, "UPDATE dbo." + TRule.TableName + " SET Note = @Note WHERE RuleCode = @RuleCode", values);
+                        SqlData.Execute(conn, tran, "UPDATE dbo." + TRule.TableName + " SET Note = @Note WHERE RuleCode = @RuleCode", values);
 
-                    Execute(conn, tran, "DELETE FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode", new SqlParameter("@RuleCode", code));
+                    SqlData.Execute(conn, tran, "DELETE FROM dbo." + TRuleDetail.TableName + " WHERE RuleCode = @RuleCode", new SqlParameter("@RuleCode", code));
                     foreach (DataRow row in detail.Rows)
                     {
                         if (row.RowState == DataRowState.Deleted) continue;
@@ -181,7 +181,7 @@ namespace DALDETRO.Client.DataProxy
                             p.Value = row[column];
                             parameters.Add(p);
                         }
-                        Execute(conn, tran, "INSERT INTO dbo." + TRuleDetail.TableName + " (" + columns + ") VALUES (" + names + ")", parameters.ToArray());
+                        SqlData.Execute(conn, tran, "INSERT INTO dbo." + TRuleDetail.TableName + " (" + columns + ") VALUES (" + names + ")", parameters.ToArray());
                     }
                     tran.Commit();
                 }
@@ -218,7 +218,7 @@ namespace DALDETRO.Client.DataProxy
         private bool IsLocked(DataRow summaryRow)
         {
             if (summaryRow == null) throw new Exception("请先在列表中选择一条规则。");
-            DataTable t = Fill("SELECT FlagLock FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", Key(summaryRow)).Tables[0];
+            DataTable t = SqlData.Fill("SELECT FlagLock FROM dbo." + TRule.TableName + " WHERE RuleCode = @RuleCode", Key(summaryRow)).Tables[0];
             return t.Rows.Count > 0 && ConvertEx.ToString(t.Rows[0][0]) == "Y";
         }
 
@@ -240,40 +240,6 @@ namespace DALDETRO.Client.DataProxy
             if (table.DataSet != null) table.DataSet.Tables.Remove(table);
             table.TableName = name;
             return table;
-        }
-
-        private static SqlConnection Open()
-        {
-            SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString);
-            conn.Open();
-            return conn;
-        }
-
-        private static DataSet Fill(string sql, params SqlParameter[] parameters)
-        {
-            using (SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(sql, conn))
-            {
-                adapter.SelectCommand.Parameters.AddRange(parameters);
-                DataSet ds = new DataSet();
-                adapter.Fill(ds);
-                return ds;
-            }
-        }
-
-        private static int Execute(string sql, params SqlParameter[] parameters)
-        {
-            using (SqlConnection conn = Open())
-                return Execute(conn, null, sql, parameters);
-        }
-
-        private static int Execute(SqlConnection conn, SqlTransaction tran, string sql, params SqlParameter[] parameters)
-        {
-            using (SqlCommand cmd = new SqlCommand(sql, conn, tran))
-            {
-                cmd.Parameters.AddRange(parameters);
-                return cmd.ExecuteNonQuery();
-            }
         }
 
         #endregion

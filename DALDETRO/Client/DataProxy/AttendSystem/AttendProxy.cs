@@ -22,7 +22,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
             get
             {
                 if (_DepartmentData == null)
-                    _DepartmentData = Fill("SELECT DepartNo, DepartName FROM dbo.Department ORDER BY DepartNo").Tables[0];
+                    _DepartmentData = SqlData.Fill("SELECT DepartNo, DepartName FROM dbo.Department ORDER BY DepartNo").Tables[0];
                 return _DepartmentData;
             }
         }
@@ -35,7 +35,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
             get
             {
                 if (_EmployeeBaseData == null)
-                    _EmployeeBaseData = Fill("SELECT FiscalNo, WorkerName, DepartNo FROM dbo.Employees ORDER BY FiscalNo").Tables[0];
+                    _EmployeeBaseData = SqlData.Fill("SELECT FiscalNo, WorkerName, DepartNo FROM dbo.Employees ORDER BY FiscalNo").Tables[0];
                 return _EmployeeBaseData;
             }
         }
@@ -48,7 +48,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
             get
             {
                 if (_HrPeriodData == null)
-                    _HrPeriodData = Fill("SELECT Period, FromDate, ToDate FROM dbo.HrPeriod ORDER BY Period").Tables[0];
+                    _HrPeriodData = SqlData.Fill("SELECT Period, FromDate, ToDate FROM dbo.HrPeriod ORDER BY Period").Tables[0];
                 return _HrPeriodData;
             }
         }
@@ -61,7 +61,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
             get
             {
                 if (_ShiftData == null)
-                    _ShiftData = Fill("SELECT ShiftCode, Note FROM dbo.Shift ORDER BY ShiftCode").Tables[0];
+                    _ShiftData = SqlData.Fill("SELECT ShiftCode, Note FROM dbo.Shift ORDER BY ShiftCode").Tables[0];
                 return _ShiftData;
             }
         }
@@ -79,20 +79,9 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
                 sql += " AND FiscalNo = @FiscalNo";
                 parameters = new SqlParameter[] { parameters[0], new SqlParameter("@FiscalNo", fiscalNo) };
             }
-            DataSet ds = Fill(sql + " ORDER BY FiscalNo, AttendDate", parameters);
+            DataSet ds = SqlData.Fill(sql + " ORDER BY FiscalNo, AttendDate", parameters);
             return ds.Tables[0].Rows.Count > 0 ? ds : null;
         }
 
-        private static DataSet Fill(string sql, params SqlParameter[] parameters)
-        {
-            using (SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(sql, conn))
-            {
-                adapter.SelectCommand.Parameters.AddRange(parameters);
-                DataSet ds = new DataSet();
-                adapter.Fill(ds);
-                return ds;
-            }
-        }
     }
 }

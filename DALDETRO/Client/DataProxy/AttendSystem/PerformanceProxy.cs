@@ -95,14 +95,14 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
             int count = 0;
             try
             {
-                using (SqlConnection conn = Open())
+                using (SqlConnection conn = SqlData.Open())
                 using (SqlTransaction tran = conn.BeginTransaction())
                 {
                     foreach (DataRow row in data.Rows)
                     {
                         if (row.RowState == DataRowState.Added)
                         {
-                            count += Execute(conn, tran, "INSERT INTO dbo." + TPerformance.TableName + " (DepartNo, FiscalNo, Period, Grade, FlagLock)"
+                            count += SqlData.Execute(conn, tran, "INSERT INTO dbo." + TPerformance.TableName + " (DepartNo, FiscalNo, Period, Grade, FlagLock)"
                                 + " VALUES (@DepartNo, @FiscalNo, @Period, @Grade, 'N')", Values(row));
                             using (SqlCommand cmd = new SqlCommand("SELECT ISID FROM dbo." + TPerformance.TableName + " WHERE FiscalNo = @FiscalNo AND Period = @Period", conn, tran))
                             {
@@ -112,7 +112,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
                         }
                         else if (row.RowState == DataRowState.Modified)
                         {
-                            count += Execute(conn, tran, "UPDATE dbo." + TPerformance.TableName + " SET Grade = @Grade WHERE ISID = @ISID AND FlagLock = 'N'",
+                            count += SqlData.Execute(conn, tran, "UPDATE dbo." + TPerformance.TableName + " SET Grade = @Grade WHERE ISID = @ISID AND FlagLock = 'N'",
                                 new SqlParameter("@Grade", SqlDbType.Decimal) { Value = row[TPerformance.Grade] }, Key(row));
                             keys.Add(ConvertEx.ToInt(row[TPerformance.ISID]));
                         }
@@ -142,8 +142,8 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
         /// </summary>
         public void FlagLockBusiness(DataRow summaryRow)
         {
-            using (SqlConnection conn = Open())
-                Execute(conn, null, "UPDATE dbo." + TPerformance.TableName + " SET FlagLock = 'Y' WHERE ISID = @ISID", Key(summaryRow));
+            using (SqlConnection conn = SqlData.Open())
+                SqlData.Execute(conn, null, "UPDATE dbo." + TPerformance.TableName + " SET FlagLock = 'Y' WHERE ISID = @ISID", Key(summaryRow));
             summaryRow[FlagLock] = "Y";
             summaryRow.AcceptChanges();
         }
@@ -168,7 +168,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
                 sql += " AND e.FiscalNo = @FiscalNo";
                 parameters.Add(new SqlParameter("@FiscalNo", fiscalNo));
             }
-            DataTable table = Fill(sql + " ORDER BY e.FiscalNo", parameters.ToArray()).Tables[0];
+            DataTable table = SqlData.Fill(sql + " ORDER BY e.FiscalNo", parameters.ToArray()).Tables[0];
             table.TableName = TPerformance.TableName;
             // 尚未评分的行也带上本期
             foreach (DataRow row in table.Rows) row[TPerformance.Period] = period;
@@ -180,7 +180,7 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
 
         private bool IsLocked(DataRow summaryRow)
         {
-            DataTable t = Fill("SELECT FlagLock FROM dbo." + TPerformance.TableName + " WHERE ISID = @ISID", Key(summaryRow)).Tables[0];
+            DataTable t = SqlData.Fill("SELECT FlagLock FROM dbo." + TPerformance.TableName + " WHERE ISID = @ISID", Key(summaryRow)).Tables[0];
             return t.Rows.Count > 0 && ConvertEx.ToString(t.Rows[0][0]) == "Y";
         }
 
@@ -200,39 +200,11 @@ namespace DALDETRO.Client.DataProxy.AttendSystem
 
         private static DataTable Summary(string sql, params SqlParameter[] parameters)
         {
-            DataSet ds = Fill(SummarySql + sql + " ORDER BY Period, DepartNo, FiscalNo", parameters);
+            DataSet ds = SqlData.Fill(SummarySql + sql + " ORDER BY Period, DepartNo, FiscalNo", parameters);
             DataTable table = ds.Tables[0];
             ds.Tables.Remove(table);
             table.TableName = TPerformance.TableName;
             return table;
-        }
-
-        private static SqlConnection Open()
-        {
-            SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString);
-            conn.Open();
-            return conn;
-        }
-
-        private static DataSet Fill(string sql, params SqlParameter[] parameters)
-        {
-            using (SqlConnection conn = new SqlConnection(FactorySettings.CurrentSettings.ConnectionString))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(sql, conn))
-            {
-                adapter.SelectCommand.Parameters.AddRange(parameters);
-                DataSet ds = new DataSet();
-                adapter.Fill(ds);
-                return ds;
-            }
-        }
-
-        private static int Execute(SqlConnection conn, SqlTransaction tran, string sql, params SqlParameter[] parameters)
-        {
-            using (SqlCommand cmd = new SqlCommand(sql, conn, tran))
-            {
-                cmd.Parameters.AddRange(parameters);
-                return cmd.ExecuteNonQuery();
-            }
         }
 
         #endregion
