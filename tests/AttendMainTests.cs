@@ -23,9 +23,7 @@ namespace Tests
         public AttendMainTests()
         {
             Msg.ShowBox = (text, caption, buttons, icon) => { _messages.Add(text); return DialogResult.Yes; };
-            _shell = Program.Start(new[] { "tester" });
-            _shell.Show();
-            Application.DoEvents();
+            _shell = Shell.Start("tester");
         }
 
         public void Dispose()

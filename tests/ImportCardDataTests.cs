@@ -30,9 +30,9 @@ namespace Tests
         public ImportCardDataTests()
         {
             // 测试用考勤机：ZS1（舒特，机号 91）、ZS2（舒特，机号 93，不在线）、ZF1（指纹，端口 14370）、ZF9（发卡用指纹机，端口 14399）
-            Sql("DELETE FROM dbo.RawData WHERE DeviceID LIKE 'Z%'");
-            Sql("DELETE FROM dbo.Device WHERE DeviceId LIKE 'Z%'");
-            Sql("INSERT INTO dbo.Device (DeviceId, Location, Description, ConnectPort, ComPort, NetAddr, NetPort, DeviceType, UsageType) VALUES"
+            TestDb.Sql("DELETE FROM dbo.RawData WHERE DeviceID LIKE 'Z%'");
+            TestDb.Sql("DELETE FROM dbo.Device WHERE DeviceId LIKE 'Z%'");
+            TestDb.Sql("INSERT INTO dbo.Device (DeviceId, Location, Description, ConnectPort, ComPort, NetAddr, NetPort, DeviceType, UsageType) VALUES"
                 + " ('ZS1', '测试', '舒特', 91, 1, NULL, NULL, 'S', 'Attend'), ('ZS2', '测试', '舒特', 93, 2, NULL, NULL, 'S', 'Attend'),"
                 + " ('ZF1', '测试', '指纹', 92, NULL, '127.0.0.1', 14370, 'F', 'Attend'), ('ZF9', '测试', '发卡', 99, NULL, '127.0.0.1', 14399, 'F', 'Issue')");
             RemoveTestFiles();
@@ -64,16 +64,6 @@ namespace Tests
             foreach (string f in new[] { "KQREC.TXT", "CardDataZS120080307120000.xml" }) File.Delete(Path.Combine(Path.GetTempPath(), f));
         }
 
-        private static object Sql(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(TestDb.Connection("DALDETRO")))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         private static List<string> Punches(string deviceId)
         {
             List<string> rows = new List<string>();
@@ -98,14 +88,8 @@ namespace Tests
         // 主窗体以该用户启动，由模块的“导入刷卡数据”按钮打开画面
         private void Open(string user)
         {
-            _shell = Program.Start(new[] { user });
-            _shell.Show();
-            Application.DoEvents();
-            frmModuleBase module = _shell.MdiChildren.OfType<frmModuleBase>().Single();
-            MButton button = module.GetMButtonContainer().Controls.OfType<MButton>().Single(b => b.ButtonCaption == "导入刷卡数据");
-            ((Button)button.Button).PerformClick();
-            Application.DoEvents();
-            _form = _shell.MdiChildren.OfType<frmImportCardData>().Single();
+            _shell = Shell.Start(user);
+            _form = Shell.OpenByButton<frmImportCardData>(_shell, "导入刷卡数据");
         }
 
         private T Find<T>(string name) where T : Control
@@ -121,8 +105,7 @@ namespace Tests
 
         private void ToolBar(Actions action)
         {
-            _shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action].PerformClick();
-            Application.DoEvents();
+            Shell.Click(_shell, action);
         }
 
         // 在“考勤机系列”中点选，再在下拉框中选考勤机

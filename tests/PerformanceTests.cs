@@ -25,11 +25,9 @@ namespace Tests
 
         public PerformanceTests()
         {
-            Sql("DELETE FROM dbo.Performance");
+            TestDb.Sql("DELETE FROM dbo.Performance");
             Msg.ShowBox = (text, caption, buttons, icon) => { _messages.Add(text); return DialogResult.OK; };
-            _shell = Program.Start(new[] { "tester" });
-            _shell.Show();
-            Application.DoEvents();
+            _shell = Shell.Start("tester");
         }
 
         public void Dispose()
@@ -39,19 +37,9 @@ namespace Tests
             Msg.ShowBox = MessageBox.Show;
         }
 
-        private static object Sql(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(TestDb.Connection("DALDETRO")))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         private static void Seed()
         {
-            Sql("INSERT INTO dbo.Performance (DepartNo, FiscalNo, Period, Grade, FlagLock) VALUES"
+            TestDb.Sql("INSERT INTO dbo.Performance (DepartNo, FiscalNo, Period, Grade, FlagLock) VALUES"
                 + " ('D01', 'E001', '2008-02', 70, 'N'), ('D01', 'E001', '2008-03', 80, 'N'),"
                 + " ('D01', 'E002', '2008-03', 75, 'N'), ('D02', 'E004', '2008-03', 90, 'N')");
         }
@@ -59,11 +47,7 @@ namespace Tests
         // 由模块的“绩效评分”按钮打开画面
         private void OpenByButton()
         {
-            frmModuleBase module = _shell.MdiChildren.OfType<frmModuleBase>().Single();
-            MButton button = module.GetMButtonContainer().Controls.OfType<MButton>().Single(b => b.ButtonCaption == "绩效评分");
-            ((Button)button.Button).PerformClick();
-            Application.DoEvents();
-            _form = _shell.MdiChildren.OfType<frmPerformance>().Single();
+            _form = Shell.OpenByButton<frmPerformance>(_shell, "绩效评分");
         }
 
         private T Find<T>(string name) where T : Control
@@ -73,8 +57,7 @@ namespace Tests
 
         private void Click(Actions action)
         {
-            _shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action].PerformClick();
-            Application.DoEvents();
+            Shell.Click(_shell, action);
         }
 
         // 单击编辑器的按钮，在弹出的选择窗中操作
@@ -162,14 +145,14 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal(88.5m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E001' AND Period = '2008-03'"));
-            Assert.Equal(92m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E003' AND Period = '2008-03'"));
-            Assert.Equal(3L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.Performance WHERE DepartNo = 'D01'")));
+            Assert.Equal(88.5m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E001' AND Period = '2008-03'"));
+            Assert.Equal(92m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E003' AND Period = '2008-03'"));
+            Assert.Equal(3L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.Performance WHERE DepartNo = 'D01'")));
 
             // 列表中是保存后的三行，各带数据库给的 ISID
             GridView master = Master;
             Assert.Equal(new[] { "E001", "E002", "E003" }, Rows(master, "FiscalNo"));
-            Assert.Equal(Sql("SELECT ISID FROM dbo.Performance WHERE FiscalNo = 'E001'").ToString(), master.GetDataRow(0)["ISID"].ToString());
+            Assert.Equal(TestDb.Sql("SELECT ISID FROM dbo.Performance WHERE FiscalNo = 'E001'").ToString(), master.GetDataRow(0)["ISID"].ToString());
             Assert.Equal("张伟", master.GetDataRow(0)["WorkerName"]);
             Assert.Equal("生产部", master.GetDataRow(0)["DepartName"]);
             Assert.True(Find<ButtonEdit>("txtDepart").ReadOnly);
@@ -220,7 +203,7 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal(95m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E004'"));
+            Assert.Equal(95m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E004'"));
             Assert.Equal(95m, master.GetDataRow(master.FocusedRowHandle)["Grade"]);
             Assert.Equal(1, master.RowCount);
         }
@@ -232,7 +215,7 @@ namespace Tests
             OpenByButton();
             GridView master = Search("D01", "E002", "E002");
             Click(Actions.Lock);
-            Assert.Equal("Y", Sql("SELECT FlagLock FROM dbo.Performance WHERE FiscalNo = 'E002'"));
+            Assert.Equal("Y", TestDb.Sql("SELECT FlagLock FROM dbo.Performance WHERE FiscalNo = 'E002'"));
             Assert.Equal("Y", master.GetDataRow(master.FocusedRowHandle)["FlagLock"]);
 
             Click(Actions.Edit);
@@ -249,7 +232,7 @@ namespace Tests
             Click(Actions.Delete);
 
             Assert.Equal(new[] { "绩效评分不能删除。" }, _messages);
-            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E004'")));
+            Assert.Equal(1L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E004'")));
         }
 
         // 新增时列出的人中已锁定的评分不被改写；明细导航器的删除只把人移出本次评分
@@ -257,7 +240,7 @@ namespace Tests
         public void AddKeepsLockedGradesAndSkipsRemovedStaff()
         {
             Seed();
-            Sql("UPDATE dbo.Performance SET FlagLock = 'Y' WHERE FiscalNo = 'E001' AND Period = '2008-03'");
+            TestDb.Sql("UPDATE dbo.Performance SET FlagLock = 'Y' WHERE FiscalNo = 'E001' AND Period = '2008-03'");
             OpenByButton();
             Click(Actions.Add);
             Find<ButtonEdit>("txtDepart").Text = "D01";
@@ -273,9 +256,9 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal(80m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E001' AND Period = '2008-03'"));
-            Assert.Equal(77m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E002' AND Period = '2008-03'"));
-            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E003'")));
+            Assert.Equal(80m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E001' AND Period = '2008-03'"));
+            Assert.Equal(77m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E002' AND Period = '2008-03'"));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E003'")));
         }
 
         // 查找之后别人已存了同一人同一期的评分：保存失败并提示，仍在新增状态
@@ -287,12 +270,12 @@ namespace Tests
             Find<ButtonEdit>("txtDepart").Text = "D02";
             Find<SimpleButton>("btnFind").PerformClick();
             EnterGrade("E005", "60");
-            Sql("INSERT INTO dbo.Performance (DepartNo, FiscalNo, Period, Grade) VALUES ('D02', 'E005', '2008-03', 50)");
+            TestDb.Sql("INSERT INTO dbo.Performance (DepartNo, FiscalNo, Period, Grade) VALUES ('D02', 'E005', '2008-03', 50)");
             Click(Actions.Save);
 
             Assert.StartsWith("保存失败：", _messages.Single());
-            Assert.Equal(50m, Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E005'"));
-            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E004'")));
+            Assert.Equal(50m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E005'"));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.Performance WHERE FiscalNo = 'E004'")));
             Assert.False(Find<ButtonEdit>("txtDepart").ReadOnly);
         }
     }

@@ -26,13 +26,11 @@ namespace Tests
         public RuleTests()
         {
             RemoveTestRules();
-            Sql("INSERT INTO dbo.AttendRule (RuleCode, Note, FlagLock) VALUES ('ZT1', '测试规则一', 'N'), ('ZT2', '测试规则二', 'N')");
-            Sql("INSERT INTO dbo.AttendRuleDetail (RuleCode, LateMinutes, EarlyMinutes, AbsentMinutes, OverTimeUnit, MealMinutes, OverTimeNeedApply, HolidayDouble, CardSignNeedApprove)"
+            TestDb.Sql("INSERT INTO dbo.AttendRule (RuleCode, Note, FlagLock) VALUES ('ZT1', '测试规则一', 'N'), ('ZT2', '测试规则二', 'N')");
+            TestDb.Sql("INSERT INTO dbo.AttendRuleDetail (RuleCode, LateMinutes, EarlyMinutes, AbsentMinutes, OverTimeUnit, MealMinutes, OverTimeNeedApply, HolidayDouble, CardSignNeedApprove)"
                 + " VALUES ('ZT1', 5, 5, 120, 30, 60, 'Y', 'Y', 'N'), ('ZT2', 5, 5, 120, 30, 60, 'Y', 'Y', 'N')");
             Msg.ShowBox = (text, caption, buttons, icon) => { _messages.Add(text); return DialogResult.Yes; };
-            _shell = Program.Start(new[] { "tester" });
-            _shell.Show();
-            Application.DoEvents();
+            _shell = Shell.Start("tester");
         }
 
         public void Dispose()
@@ -45,28 +43,14 @@ namespace Tests
 
         private static void RemoveTestRules()
         {
-            Sql("DELETE FROM dbo.AttendRuleDetail WHERE RuleCode LIKE 'ZT%'");
-            Sql("DELETE FROM dbo.AttendRule WHERE RuleCode LIKE 'ZT%'");
-        }
-
-        private static object Sql(string sql)
-        {
-            using (SqlConnection conn = new SqlConnection(TestDb.Connection("DALDETRO")))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
+            TestDb.Sql("DELETE FROM dbo.AttendRuleDetail WHERE RuleCode LIKE 'ZT%'");
+            TestDb.Sql("DELETE FROM dbo.AttendRule WHERE RuleCode LIKE 'ZT%'");
         }
 
         // 由模块的“考勤规则定义”按钮打开画面
         private void OpenByButton()
         {
-            frmModuleBase module = _shell.MdiChildren.OfType<frmModuleBase>().Single();
-            MButton button = module.GetMButtonContainer().Controls.OfType<MButton>().Single(b => b.ButtonCaption == "考勤规则定义");
-            ((Button)button.Button).PerformClick();
-            Application.DoEvents();
-            _rule = _shell.MdiChildren.OfType<frmRule>().Single();
+            _rule = Shell.OpenByButton<frmRule>(_shell, "考勤规则定义");
         }
 
         private T Find<T>(string name) where T : Control
@@ -76,8 +60,7 @@ namespace Tests
 
         private void Click(Actions action)
         {
-            _shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action].PerformClick();
-            Application.DoEvents();
+            Shell.Click(_shell, action);
         }
 
         private bool ToolEnabled(Actions action)
@@ -138,9 +121,9 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal("新增的测试规则", Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT9'"));
-            Assert.Equal(120m, Sql("SELECT AbsentMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
-            Assert.Equal("Y", Sql("SELECT HolidayDouble FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
+            Assert.Equal("新增的测试规则", TestDb.Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT9'"));
+            Assert.Equal(120m, TestDb.Sql("SELECT AbsentMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
+            Assert.Equal("Y", TestDb.Sql("SELECT HolidayDouble FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
             Assert.True(Find<TextEdit>("txtNote").ReadOnly);
 
             Assert.Equal(new[] { "ZT2", "ZT9" }, Codes(Search("ZT2", "ZT9", null)));
@@ -166,8 +149,8 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal(8m, Sql("SELECT EarlyMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT1'"));
-            Assert.Equal("改过的说明", Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
+            Assert.Equal(8m, TestDb.Sql("SELECT EarlyMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT1'"));
+            Assert.Equal("改过的说明", TestDb.Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
             Assert.Equal("改过的说明", Search("ZT1", "ZT1", null).GetDataRow(0)["Note"]);
         }
 
@@ -183,7 +166,7 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Empty(_messages);
-            Assert.Equal(5m, Sql("SELECT LateMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT2'"));
+            Assert.Equal(5m, TestDb.Sql("SELECT LateMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT2'"));
         }
 
         [Fact]
@@ -198,7 +181,7 @@ namespace Tests
             Click(Actions.Save);
 
             Assert.Equal(new[] { "规则代码不能为空。", "规则说明不能为空。", "规则代码已存在。" }, _messages);
-            Assert.Equal("测试规则一", Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
+            Assert.Equal("测试规则一", TestDb.Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
         }
 
         [Fact]
@@ -207,7 +190,7 @@ namespace Tests
             OpenByButton();
             GridView view = Search("ZT1", "ZT2", "ZT1");
             Click(Actions.Lock);
-            Assert.Equal("Y", Sql("SELECT FlagLock FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
+            Assert.Equal("Y", TestDb.Sql("SELECT FlagLock FROM dbo.AttendRule WHERE RuleCode = 'ZT1'"));
             Assert.Equal("Y", view.GetDataRow(view.FocusedRowHandle)["FlagLock"]);
 
             Click(Actions.Edit);
@@ -215,7 +198,7 @@ namespace Tests
             Click(Actions.Delete);
 
             Assert.Equal(new[] { "该规则已锁定，不能修改。", "该规则已锁定，不能删除。" }, _messages);
-            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.AttendRule WHERE RuleCode = 'ZT1'")));
+            Assert.Equal(1L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.AttendRule WHERE RuleCode = 'ZT1'")));
         }
 
         [Fact]
@@ -227,8 +210,8 @@ namespace Tests
 
             Assert.Equal(new[] { "删除成功。" }, _messages);
             Assert.Equal(new[] { "ZT1" }, Codes(view));
-            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.AttendRule WHERE RuleCode = 'ZT2'")));
-            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT2'")));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.AttendRule WHERE RuleCode = 'ZT2'")));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT2'")));
         }
 
         [Fact]
