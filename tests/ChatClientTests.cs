@@ -154,34 +154,41 @@ namespace Tests
         }
 
         [Fact]
-        public void GoingOnlineListsSelfFirstGroupsByFactoryAndAnnounces()
+        public void MainWindowListensOnNativeAddressListsSelfFirstGroupsByFactoryAndAnnounces()
         {
             ClearOnline();
-            int port;
+            string ip = ChatCommon.GetNativeIP().ToString();
             using (Peer li = new Peer())
             {
                 ChatDAL.UpdateOnlineState("li", "127.0.0.1", li.Port, 1);
-                ChatClientLib lib = StartAsZhang(out port);
+                Assert.Equal((int)LoginResult.Success, ChatDAL.Login("zhang", "123"));
+                Chat2010.Client.frmMain main = new Chat2010.Client.frmMain();
                 try
                 {
-                    lib.LoadUserList(ShowUser.All);
-                    NavBarGroup all = NavBar.Groups.Cast<NavBarGroup>().Single();
+                    main.Show();
+                    cmdNotifyOnline notify = Assert.IsType<cmdNotifyOnline>(li.Receive());
+                    Assert.Equal("zhang", notify.Sender);
+                    Assert.Equal(ip, notify.IP);
+                    Assert.Contains(new IPEndPoint(IPAddress.Parse(ip), notify.Port),
+                        System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners());
+                    System.Data.DataRow me = ChatDAL.GetOnlineUsers().Select("Account='zhang'").Single();
+                    Assert.Equal(ip, me["NativeIP"]);
+                    Assert.Equal(notify.Port, me["NativePort"]);
+
+                    NavBarControl nav = main.Controls.OfType<ucConnections>().Single().Controls.OfType<NavBarControl>().Single();
+                    NavBarGroup all = nav.Groups.Cast<NavBarGroup>().Single();
                     Assert.Equal("用户列表 (2) ", all.Caption);
                     Assert.Equal("zhang", ((ChatConnection)all.ItemLinks[0].Item.Tag).Account);
                     Assert.Equal("李四(F02)", all.ItemLinks[1].Item.Caption);
 
-                    lib.SendToAllClient(new cmdNotifyOnline("zhang", "张三", "F01", "127.0.0.1", port));
-                    cmdNotifyOnline notify = Assert.IsType<cmdNotifyOnline>(li.Receive());
-                    Assert.Equal("zhang", notify.Sender);
-                    Assert.Equal(port, notify.Port);
-
-                    lib.LoadUserList(ShowUser.ByGroup);
+                    ToolStripMenuItem view = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
+                    view.DropDownItems[1].PerformClick();
                     Assert.Equal(new[] { "用户列表 (1) 部门:F02", "用户列表 (1) 部门:F01" },
-                        NavBar.Groups.Cast<NavBarGroup>().Select(g => g.Caption).ToArray());
+                        nav.Groups.Cast<NavBarGroup>().Select(g => g.Caption).ToArray());
                 }
                 finally
                 {
-                    lib.StopMessageServer();
+                    main.Close();
                     ClearOnline();
                 }
             }
@@ -273,13 +280,20 @@ namespace Tests
         public void HistoryIsSavedReadBackAndShownAsToday()
         {
             string text = "历史 " + Guid.NewGuid();
-            DateTime now = DateTime.Now;
-            MessageHistory.Instance.AddMessage("li", "李四", "zhang", "张三", text, now);
+            DateTime at = DateTime.Today.AddHours(9);
+            for (int i = 0; i < 3; i++)
+            {
+                if (i % 2 == 0)
+                    MessageHistory.Instance.AddMessage("zhang", "张三", "li", "李四", text + i, at.AddSeconds(i));
+                else
+                    MessageHistory.Instance.AddMessage("li", "李四", "zhang", "张三", text + i, at.AddSeconds(i));
+            }
             MessageHistory.Instance.SaveHistory();
 
-            Assert.Contains(new MessageHistory().GetMessages("zhang", "li", true), r => r["Content"].ToString() == text);
+            Assert.Equal(new[] { text + 0, text + 1, text + 2 }, new MessageHistory().GetMessages("zhang", "li", true)
+                .Select(r => r["Content"].ToString()).Where(c => c.StartsWith(text)).ToArray());
             string shown = new ChatClientLib(_uc).LoadHistory("zhang", "li");
-            Assert.Contains("李四  " + now.ToString("HH:mm:ss") + Environment.NewLine + text, shown);
+            Assert.Contains("李四  " + at.AddSeconds(1).ToString("HH:mm:ss") + Environment.NewLine + text + 1, shown);
             Assert.DoesNotContain(text, new ChatClientLib(_uc).LoadHistory("zhang", "wang"));
         }
 
@@ -300,7 +314,7 @@ namespace Tests
             Assert.Equal("", SystemConfig.CurrentConfig.ConnectionString);
 
             File.Delete(ConfigTool.GetClientConfigPath());
-            Assert.Equal("127.0.0.1", ConfigTool.CurrentClientConfig.LocalIP);
+            Assert.NotNull(ConfigTool.CurrentClientConfig);
             Assert.True(File.Exists(ConfigTool.GetClientConfigPath()));
             Assert.NotNull(ConfigTool.CurrentServerConfig);
         }

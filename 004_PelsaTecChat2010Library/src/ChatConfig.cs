@@ -14,15 +14,5 @@ namespace PelsaTec.Chat2010.Library
     /// </summary>
     public class ChatConfigClient
     {
-        private string _LocalIP = "127.0.0.1";
-
-        /// <summary>
-        /// 本机监听地址
-        /// </summary>
-        public string LocalIP
-        {
-            get { return _LocalIP; }
-            set { _LocalIP = value; }
-        }
     }
 }

@@ -55,8 +55,8 @@ namespace Chat2010.Client
             try
             {
                 ChatClientLib lib = new ChatClientLib(ucConnections1);
-                //监听地址取自客户端配置，端口取第一个空闲的
-                string ip = ConfigTool.CurrentClientConfig.LocalIP;
+                //监听本机地址，端口取第一个空闲的
+                string ip = ChatCommon.GetNativeIP().ToString();
                 int port = ChatCommon.GetFirstAvailablePort();
                 lib.StartMessageServer(ip, port);
                 _lib = lib;
