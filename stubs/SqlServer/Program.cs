@@ -1,8 +1,9 @@
 // Stand-in for Microsoft SQL Server: a small TDS 7.4 server over plain TCP (no TLS) that runs
 // what System.Data.SqlClient sends on the local PostgreSQL through Npgsql.
 // Usage: dotnet SqlServerStub.dll <port>   (listens on 127.0.0.1)
-// Handled: PRELOGIN, LOGIN7 (SQL login -> PostgreSQL role), SQL batch, RPC (sp_executesql,
-// sp_prepexec/sp_execute/sp_unprepare, procedures by name), transaction manager requests, attention.
+// Handled: PRELOGIN, LOGIN7 (SQL login -> PostgreSQL role), SQL batch, RPC sp_executesql (parameters
+// int, nvarchar, datetime, decimal), transaction begin/commit/rollback, attention. Columns go back as
+// int, numeric, datetime or nvarchar.
 // Translated, and only this (see Sql below): a batch starting with a procedure name calls the
 // PostgreSQL function of that name; statements separated by white space alone are split;
 // @name parameters go to Npgsql by name.
@@ -23,11 +24,8 @@ using NpgsqlTypes;
 
 static class Program
 {
-    public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTUB_TRACE") == "1";
-
     static void Main(string[] args)
     {
-        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         int port = args.Length > 0 ? int.Parse(args[0]) : 1433;
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -59,7 +57,6 @@ sealed class Session
     readonly NetworkStream ns;
     readonly int id = Interlocked.Increment(ref nextId);
     readonly BlockingCollection<Msg> inbox = new();
-    readonly Dictionary<int, string> prepared = new();
     NpgsqlConnection pg;
     int packetSize = 4096, newPacketSize;
     volatile NpgsqlCommand running;
@@ -87,7 +84,7 @@ sealed class Session
         {
             for (Msg m; (m = ReadMessage()) != null;)
             {
-                if (m.Type == 6) { attn = true; if (Program.Trace) Program.Log($"#{id} attention"); try { running?.Cancel(); } catch (Exception e) { Program.Log($"#{id} cancel: {e.Message}"); } }
+                if (m.Type == 6) { attn = true; try { running?.Cancel(); } catch (Exception e) { Program.Log($"#{id} cancel: {e.Message}"); } }
                 inbox.Add(m);
             }
         }
@@ -217,36 +214,20 @@ sealed class Session
         {
             int nl = r.U16(), procId = 0;
             string proc = null;
-            if (nl == 0xFFFF) procId = r.U16(); else proc = r.Str(nl);
+            if (nl == 0xFFFF) procId = r.U16(); else proc = r.Str(nl);   // SqlClient sends sp_executesql as id 10
             r.U16(); // option flags
             var ps = new List<Param>();
             while (r.Pos < d.Length && d[r.Pos] != 0xFF && d[r.Pos] != 0xFE && d[r.Pos] != 0x80) ps.Add(Tds.ReadParam(r));
             bool more = r.Pos < d.Length;
             if (more) r.Pos++;
-            string name = proc?.Split('.').Last().Trim('[', ']').ToLowerInvariant();
-            if (name == "sp_executesql") procId = 10; else if (name == "sp_prepexec") procId = 13;
-            else if (name == "sp_execute") procId = 12; else if (name == "sp_unprepare") procId = 15;
-            bool ok = true;
-            Dictionary<string, Param> Named(IEnumerable<Param> l) { var x = new Dictionary<string, Param>(); foreach (var p in l) x[p.Name.ToLowerInvariant()] = p; return x; }
-            switch (procId)
+            bool ok = procId == 10;   // sp_executesql @stmt, @params, args...
+            if (ok)
             {
-                case 10: ok = RunSql(w, (string)ps[0].Value, Named(ps.Skip(2)), 0xFF); break;
-                case 13:   // sp_prepexec @handle OUTPUT, @params, @stmt, args...
-                    int h = prepared.Count + 1; prepared[h] = (string)ps[2].Value;
-                    ok = RunSql(w, prepared[h], Named(ps.Skip(3)), 0xFF);
-                    w.ReturnValue(ps[0].Name, h);
-                    break;
-                case 12: ok = RunSql(w, prepared.GetValueOrDefault(Convert.ToInt32(ps[0].Value), ""), Named(ps.Skip(1)), 0xFF); break;
-                case 15: prepared.Remove(Convert.ToInt32(ps[0].Value)); break;
-                case 0 when name != null && name != "sp_reset_connection":
-                    var call = $"SELECT * FROM {string.Join(".", proc.Split('.').Select(s => s.Trim('[', ']')))}({string.Join(",", ps.Select(p => p.Name))})";
-                    ok = RunStatement(w, call, true, Named(ps), 0xFF);
-                    break;
-                case 0: break;
-                default:
-                    w.Error(50000, 16, $"RPC procedure id {procId} is not supported by the SQL Server stand-in");
-                    ok = false; break;
+                var named = new Dictionary<string, Param>();
+                foreach (var p in ps.Skip(2)) named[p.Name.ToLowerInvariant()] = p;
+                ok = RunSql(w, (string)ps[0].Value, named, 0xFF);
             }
+            else w.Error(50000, 16, $"RPC {proc ?? "procedure id " + procId} is not supported by the SQL Server stand-in");
             w.ReturnStatus(0);
             w.Done(0xFE, (more ? DONE_MORE : 0) | (ok ? 0 : DONE_ERROR), 0, 0);
         }
@@ -260,21 +241,19 @@ sealed class Session
         {
             switch (type)
             {
-                case 5: Begin(w, r.U8()); break;
+                case 5:   // no isolation level: PostgreSQL's default READ COMMITTED is SQL Server's too
+                    Exec("BEGIN"); inTx = true; txFailed = false; txId++;
+                    w.EnvBin(8, TxDesc(), Array.Empty<byte>());
+                    break;
                 case 7: case 8:
                     {
-                        string name = TmName(r);
-                        int flags = r.U8();
-                        if (type == 8 && name.Length > 0) { Exec($"ROLLBACK TO SAVEPOINT \"{name}\""); txFailed = false; break; }
                         bool failed = txFailed && type == 7;
                         Exec(type == 7 && !failed ? "COMMIT" : "ROLLBACK");
                         inTx = txFailed = false;
                         w.EnvBin(type == 7 && !failed ? 9 : 10, Array.Empty<byte>(), TxDesc());
                         if (failed) throw new InvalidOperationException("The transaction was rolled back on PostgreSQL because a statement in it failed; COMMIT is not possible.");
-                        if ((flags & 1) != 0) { int iso = r.U8(); Begin(w, iso); }
                         break;
                     }
-                case 9: Exec($"SAVEPOINT \"{TmName(r)}\""); break;
                 default: throw new NotSupportedException($"Transaction manager request {type} is not supported by the SQL Server stand-in");
             }
             w.Done(0xFD, 0, 0, 0);
@@ -284,16 +263,6 @@ sealed class Session
             w.Error(e is PostgresException pe ? Tds.ErrorNumber(pe.SqlState) : 50000, 16, e is PostgresException pe2 ? pe2.MessageText : e.Message);
             w.Done(0xFD, DONE_ERROR, 0, 0);
         }
-    }
-
-    static string TmName(Rd r) => r.Pos < r.Length ? Encoding.Unicode.GetString(r.Bytes(r.U8())) : ""; // SqlClient sends a byte count
-
-    void Begin(W w, int iso)
-    {
-        string[] levels = { "", " ISOLATION LEVEL READ UNCOMMITTED", " ISOLATION LEVEL READ COMMITTED", " ISOLATION LEVEL REPEATABLE READ", " ISOLATION LEVEL SERIALIZABLE", " ISOLATION LEVEL REPEATABLE READ" };
-        Exec("BEGIN" + (iso < levels.Length ? levels[iso] : ""));
-        inTx = true; txFailed = false; txId++;
-        w.EnvBin(8, TxDesc(), Array.Empty<byte>());
     }
 
     byte[] TxDesc() => BitConverter.GetBytes(txId + ((long)id << 32));
@@ -317,7 +286,6 @@ sealed class Session
 
     bool RunStatement(W w, string sql, bool proc, Dictionary<string, Param> ps, byte doneTok)
     {
-        if (Program.Trace) Program.Log($"#{id} SQL: {sql}");
         try
         {
             EnsureOpen();
@@ -375,7 +343,7 @@ sealed class Session
 sealed class Col
 {
     public string Name; public char Kind; public int Size; public int Scale; public bool Plp;
-    // Kind: i int, b bit, f float, n numeric, d datetime, g guid, x varbinary, s nvarchar
+    // Kind: i int, n numeric, d datetime, s nvarchar
 
     public static Col For(string name, Type t, List<object[]> rows, int i)
     {
@@ -384,13 +352,8 @@ sealed class Col
         if (t == typeof(short) || t == typeof(byte) || t == typeof(sbyte)) { c.Kind = 'i'; c.Size = 2; }
         else if (t == typeof(int)) { c.Kind = 'i'; c.Size = 4; }
         else if (t == typeof(long)) { c.Kind = 'i'; c.Size = 8; }
-        else if (t == typeof(bool)) c.Kind = 'b';
-        else if (t == typeof(float)) { c.Kind = 'f'; c.Size = 4; }
-        else if (t == typeof(double)) { c.Kind = 'f'; c.Size = 8; }
         else if (t == typeof(decimal) && vals.All(v => v is decimal)) { c.Kind = 'n'; c.Scale = vals.Select(v => (decimal.GetBits((decimal)v)[3] >> 16) & 0xFF).DefaultIfEmpty(0).Max(); }
-        else if (t == typeof(DateTime) || t == typeof(DateTimeOffset) || t == typeof(DateOnly)) c.Kind = 'd';
-        else if (t == typeof(Guid)) c.Kind = 'g';
-        else if (t == typeof(byte[])) { c.Kind = 'x'; c.Plp = vals.Any(v => ((byte[])v).Length > 8000); }
+        else if (t == typeof(DateTime)) c.Kind = 'd';
         if (c.Kind == 's')
         {
             for (int r = 0; r < rows.Count; r++) if (rows[r][i] != null) rows[r][i] = Tds.Text(rows[r][i]);
@@ -452,11 +415,6 @@ sealed class W
 
     public void ReturnStatus(int v) { U8(0x79); U32(v); }
 
-    public void ReturnValue(string name, int value)
-    {
-        U8(0xAC); U16(0); BStr(name); U8(1); U32(0); U16(0); U8(0x26); U8(4); U8(4); U32(value);
-    }
-
     public void ColMeta(Col[] cols)
     {
         U8(0x81); U16(cols.Length);
@@ -466,12 +424,8 @@ sealed class W
             switch (c.Kind)
             {
                 case 'i': U8(0x26); U8(c.Size); break;
-                case 'b': U8(0x68); U8(1); break;
-                case 'f': U8(0x6D); U8(c.Size); break;
                 case 'n': U8(0x6C); U8(17); U8(38); U8(c.Scale); break;
                 case 'd': U8(0x6F); U8(8); break;
-                case 'g': U8(0x24); U8(16); break;
-                case 'x': U8(0xA5); U16(c.Plp ? 0xFFFF : 8000); break;
                 default: U8(0xE7); U16(c.Plp ? 0xFFFF : 8000); Bytes(new byte[] { 0x04, 0x08, 0xD0, 0x00, 0x00 }); break;
             }
             BStr(c.Name);
@@ -487,7 +441,7 @@ sealed class W
             if (v == null)
             {
                 if (c.Plp) U64(ulong.MaxValue);
-                else if (c.Kind is 'x' or 's') U16(0xFFFF);
+                else if (c.Kind == 's') U16(0xFFFF);
                 else U8(0);
                 continue;
             }
@@ -496,11 +450,6 @@ sealed class W
                 case 'i':
                     U8(c.Size); long l = Convert.ToInt64(v);
                     if (c.Size == 2) U16((int)l); else if (c.Size == 4) U32(l); else U64((ulong)l);
-                    break;
-                case 'b': U8(1); U8((bool)v ? 1 : 0); break;
-                case 'f':
-                    U8(c.Size);
-                    Bytes(c.Size == 4 ? BitConverter.GetBytes(Convert.ToSingle(v)) : BitConverter.GetBytes(Convert.ToDouble(v)));
                     break;
                 case 'n':
                     {
@@ -513,8 +462,7 @@ sealed class W
                     }
                 case 'd':
                     {
-                        var dt = v is DateTimeOffset o ? o.LocalDateTime : v is DateOnly od ? od.ToDateTime(TimeOnly.MinValue) : (DateTime)v;
-                        if (dt.Kind == DateTimeKind.Utc) dt = dt.ToLocalTime();
+                        var dt = (DateTime)v;
                         if (dt < new DateTime(1753, 1, 1)) dt = new DateTime(1753, 1, 1);
                         long days = (dt.Date - new DateTime(1900, 1, 1)).Days;
                         long ticks = (long)Math.Round(dt.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
@@ -522,10 +470,9 @@ sealed class W
                         U8(8); U32(days); U32(ticks);
                         break;
                     }
-                case 'g': U8(16); Bytes(((Guid)v).ToByteArray()); break;
                 default:
                     {
-                        var b = v as byte[] ?? Encoding.Unicode.GetBytes((string)v);
+                        var b = Encoding.Unicode.GetBytes((string)v);
                         if (!c.Plp) { U16(b.Length); Bytes(b); break; }
                         U64((ulong)b.Length);
                         if (b.Length > 0) { U32(b.Length); Bytes(b); }
@@ -541,7 +488,6 @@ sealed class W
 sealed class Rd
 {
     readonly byte[] d; public int Pos;
-    public int Length => d.Length;
     public Rd(byte[] data) { d = data; }
     public int U8() => d[Pos++];
     public int U16() { int v = BitConverter.ToUInt16(d, Pos); Pos += 2; return v; }
@@ -571,113 +517,53 @@ static class Tds
     public static string Text(object v) => v switch
     {
         string s => s,
-        TimeOnly to => to.ToString("HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture),
-        Array a => "{" + string.Join(",", a.Cast<object>().Select(x => x == null ? "NULL" : Text(x))) + "}",
         IFormattable f => f.ToString(null, CultureInfo.InvariantCulture),
         _ => v.ToString(),
     };
 
-    static Encoding CollationEncoding(byte[] coll)
-    {
-        int lcid = coll[0] | coll[1] << 8 | (coll[2] & 0x0F) << 16;
-        int cp = coll[4] != 0 ? 1252 : lcid switch { 0x0804 or 0x1004 => 936, 0x0404 or 0x0C04 or 0x1404 => 950, 0x0411 => 932, 0x0412 => 949, _ => 1252 };
-        return Encoding.GetEncoding(cp);
-    }
-
+    /// <summary>Reads one RPC parameter of the types SqlClient sends for int, string, DateTime and decimal values.</summary>
     public static Param ReadParam(Rd r)
     {
         var p = new Param { Name = r.BStr() };
         r.U8(); // status flags (output etc.)
         int t = r.U8(), len = 0, scale = 0;
-        byte[] coll = null;
-        int fixedLen = t switch { 0x1F => 0, 0x30 or 0x32 => 1, 0x34 => 2, 0x38 or 0x3A or 0x3B or 0x7A => 4, 0x3C or 0x3D or 0x3E or 0x7F => 8, _ => -1 };
-        byte[] v;
-        if (fixedLen >= 0) v = fixedLen == 0 ? null : r.Bytes(fixedLen);
-        else
+        switch (t)
         {
-            switch (t)
-            {
-                case 0x24: case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x25: case 0x2D: r.U8(); break;
-                case 0x27: case 0x2F: r.U8(); coll = r.Bytes(5); break;
-                case 0x6A: case 0x6C: r.U8(); r.U8(); scale = r.U8(); break;
-                case 0x28: break;
-                case 0x29: case 0x2A: case 0x2B: scale = r.U8(); break;
-                case 0xA5: case 0xAD: len = r.U16(); break;
-                case 0xA7: case 0xAF: case 0xE7: case 0xEF: len = r.U16(); coll = r.Bytes(5); break;
-                case 0x22: r.U32(); break;
-                case 0x23: case 0x63: r.U32(); coll = r.Bytes(5); break;
-                default: throw new NotSupportedException($"TDS parameter type 0x{t:X2} is not supported");
-            }
-            if (t is 0x22 or 0x23 or 0x63) { uint n = r.U32(); v = n == 0xFFFFFFFF ? null : r.Bytes((int)n); }
-            else if (len == 0xFFFF)
-            {
-                ulong total = r.U64();
-                if (total == ulong.MaxValue) v = null;
-                else { var ms = new MemoryStream(); for (uint n; (n = r.U32()) != 0;) ms.Write(r.Bytes((int)n)); v = ms.ToArray(); }
-            }
-            else if (t >= 0xA0) { int n = r.U16(); v = n == 0xFFFF ? null : r.Bytes(n); }
-            else { int n = r.U8(); v = n == 0 && t is not (0x27 or 0x2F or 0x25 or 0x2D) ? null : r.Bytes(n); }
+            case 0x26 or 0x6F: if (r.U8() != (t == 0x26 ? 4 : 8)) goto default; break;   // int, datetime
+            case 0x6C: r.U8(); r.U8(); scale = r.U8(); break;                          // decimal
+            case 0xE7: len = r.U16(); r.Bytes(5); break;                               // nvarchar
+            default: throw new NotSupportedException($"TDS parameter type 0x{t:X2} is not supported");
         }
-        (p.Type, p.Value) = Decode(t, v, scale, coll);
+        byte[] v;
+        if (len == 0xFFFF)
+        {
+            ulong total = r.U64();
+            if (total == ulong.MaxValue) v = null;
+            else { var ms = new MemoryStream(); for (uint n; (n = r.U32()) != 0;) ms.Write(r.Bytes((int)n)); v = ms.ToArray(); }
+        }
+        else if (t == 0xE7) { int n = r.U16(); v = n == 0xFFFF ? null : r.Bytes(n); }
+        else { int n = r.U8(); v = n == 0 ? null : r.Bytes(n); }
+        (p.Type, p.Value) = Decode(t, v, scale);
         return p;
     }
 
-    static (NpgsqlDbType, object) Decode(int t, byte[] v, int scale, byte[] coll)
+    static (NpgsqlDbType, object) Decode(int t, byte[] v, int scale)
     {
-        int n = v?.Length ?? 0;
         switch (t)
         {
-            case 0x30: case 0x34: case 0x38: case 0x7F: case 0x26:
-                if (v == null) return (t == 0x7F ? NpgsqlDbType.Bigint : t == 0x34 ? NpgsqlDbType.Smallint : NpgsqlDbType.Integer, null);
-                return n switch
-                {
-                    1 => (NpgsqlDbType.Smallint, (short)v[0]),
-                    2 => (NpgsqlDbType.Smallint, BitConverter.ToInt16(v)),
-                    4 => (NpgsqlDbType.Integer, BitConverter.ToInt32(v)),
-                    _ => (NpgsqlDbType.Bigint, BitConverter.ToInt64(v)),
-                };
-            case 0x32: case 0x68: return (NpgsqlDbType.Boolean, v == null ? null : v[0] != 0);
-            case 0x3B: case 0x3E: case 0x6D:
-                if (v == null) return (NpgsqlDbType.Double, null);
-                return n == 4 ? (NpgsqlDbType.Real, BitConverter.ToSingle(v)) : (NpgsqlDbType.Double, BitConverter.ToDouble(v));
-            case 0x3C: case 0x7A: case 0x6E:
-                if (v == null) return (NpgsqlDbType.Numeric, null);
-                long money = n == 4 ? BitConverter.ToInt32(v) : (long)BitConverter.ToInt32(v) << 32 | BitConverter.ToUInt32(v, 4);
-                return (NpgsqlDbType.Numeric, money / 10000m);
-            case 0x3A: case 0x3D: case 0x6F:
+            case 0x26: return (NpgsqlDbType.Integer, v == null ? null : BitConverter.ToInt32(v));
+            case 0x6F:
                 if (v == null) return (NpgsqlDbType.Timestamp, null);
-                var b1900 = new DateTime(1900, 1, 1);
-                if (n == 4) return (NpgsqlDbType.Timestamp, b1900.AddDays(BitConverter.ToUInt16(v)).AddMinutes(BitConverter.ToUInt16(v, 2)));
-                return (NpgsqlDbType.Timestamp, b1900.AddDays(BitConverter.ToInt32(v)).AddTicks((long)Math.Round(BitConverter.ToUInt32(v, 4) * (TimeSpan.TicksPerSecond / 300.0))));
-            case 0x28: return (NpgsqlDbType.Date, v == null ? null : DateTime.MinValue.AddDays(v[0] | v[1] << 8 | v[2] << 16));
-            case 0x29: return (NpgsqlDbType.Time, v == null ? null : new TimeSpan(Time(v, n, scale)));
-            case 0x2A: case 0x2B:
-                {
-                    if (v == null) return (t == 0x2A ? NpgsqlDbType.Timestamp : NpgsqlDbType.TimestampTz, null);
-                    int tl = n - (t == 0x2A ? 3 : 5);
-                    var dt = DateTime.MinValue.AddDays(v[tl] | v[tl + 1] << 8 | v[tl + 2] << 16).AddTicks(Time(v, tl, scale));
-                    return t == 0x2A ? (NpgsqlDbType.Timestamp, dt) : (NpgsqlDbType.TimestampTz, DateTime.SpecifyKind(dt, DateTimeKind.Utc));
-                }
-            case 0x6A: case 0x6C:
+                return (NpgsqlDbType.Timestamp, new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v)).AddTicks((long)Math.Round(BitConverter.ToUInt32(v, 4) * (TimeSpan.TicksPerSecond / 300.0))));
+            case 0x6C:
                 {
                     if (v == null) return (NpgsqlDbType.Numeric, null);
                     var mag = new BigInteger(v.AsSpan(1), isUnsigned: true);
                     decimal d = (decimal)mag / (decimal)BigInteger.Pow(10, scale);
                     return (NpgsqlDbType.Numeric, v[0] == 0 ? -d : d);
                 }
-            case 0x24: return (NpgsqlDbType.Uuid, v == null ? null : new Guid(v));
-            case 0x22: case 0x25: case 0x2D: case 0xA5: case 0xAD: return (NpgsqlDbType.Bytea, v);
-            case 0x63: case 0xE7: case 0xEF: return (NpgsqlDbType.Text, v == null ? null : Encoding.Unicode.GetString(v));
-            default: return (NpgsqlDbType.Text, v == null ? null : CollationEncoding(coll).GetString(v));
+            default: return (NpgsqlDbType.Text, v == null ? null : Encoding.Unicode.GetString(v));
         }
-    }
-
-    static long Time(byte[] v, int n, int scale)
-    {
-        long x = 0;
-        for (int i = n - 1; i >= 0; i--) x = x << 8 | v[i];
-        for (int i = scale; i < 7; i++) x *= 10;
-        return x;
     }
 }
 
