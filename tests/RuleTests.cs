@@ -118,9 +118,13 @@ namespace Tests
             Assert.Equal(true, SettingCell("加班须事先申请").Value);
             Find<TextEdit>("txtRuleCode").Text = "ZT9";
             Find<TextEdit>("txtNote").Text = "新增的测试规则";
+            Assert.True(EditSetting("迟到宽限（分钟）", "7"));
             Click(Actions.Save);
 
+            // 保存后明细仍显示所填的值，而不是默认值
             Assert.Empty(_messages);
+            Assert.Equal(7m, TestDb.Sql("SELECT LateMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
+            Assert.Equal(7m, Convert.ToDecimal(SettingCell("迟到宽限（分钟）").Value));
             Assert.Equal("新增的测试规则", TestDb.Sql("SELECT Note FROM dbo.AttendRule WHERE RuleCode = 'ZT9'"));
             Assert.Equal(120m, TestDb.Sql("SELECT AbsentMinutes FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
             Assert.Equal("Y", TestDb.Sql("SELECT HolidayDouble FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT9'"));
@@ -202,7 +206,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UnlockedRuleIsDeleted()
+        public void UnlockedLastRuleIsDeletedAndTheListStillWorks()
         {
             OpenByButton();
             GridView view = Search("ZT1", "ZT2", "ZT2");
@@ -212,19 +216,33 @@ namespace Tests
             Assert.Equal(new[] { "ZT1" }, Codes(view));
             Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.AttendRule WHERE RuleCode = 'ZT2'")));
             Assert.Equal(0L, Convert.ToInt64(TestDb.Sql("SELECT COUNT(*) FROM dbo.AttendRuleDetail WHERE RuleCode = 'ZT2'")));
+
+            // 删除最后一行后再查找、选行
+            Assert.Equal(new[] { "ZT1" }, Codes(Search("ZT1", "ZT2", "ZT1")));
+            Assert.Equal(new[] { "删除成功。" }, _messages);
         }
 
         [Fact]
-        public void CloneAndViewAreRefused()
+        public void ToolbarOffersOnlyWhatTheScreensStateAllows()
         {
             OpenByButton();
+            Assert.False(ToolEnabled(Actions.Save));
+            Click(Actions.Save);
+            Assert.Empty(_messages);
+
             Search("ZT1", "ZT2", "ZT1");
             Assert.False(ToolEnabled(Actions.Clone));
             Assert.False(ToolEnabled(Actions.View));
-            Assert.True(ToolEnabled(Actions.Add));
-
             Click(Actions.Clone);
             Assert.Equal("列表", Find<TabControl>("tcBusiness").SelectedTab.Text);
+
+            Click(Actions.Add);
+            Assert.False(ToolEnabled(Actions.Add));
+            Assert.False(ToolEnabled(Actions.Delete));
+            Assert.True(ToolEnabled(Actions.Save));
+            Click(Actions.Add);
+            Click(Actions.Cancel);
+            Assert.True(ToolEnabled(Actions.Add));
             Assert.Empty(_messages);
         }
     }

@@ -219,9 +219,12 @@ namespace Tests
             schedule.DoSetActivePeriod(schedule.CurrentPeriod);
             schedule.DoCreateSchedule(schedule.ActivePeriod);
             SimpleButton prior = Find<SimpleButton>(schedule, "btnPrior"), next = Find<SimpleButton>(schedule, "btnNext");
+            schedule.DoSetShiftValue(new DateTime(2008, 3, 4), "B", false);
 
+            // 换期后不留上一期所排的班次
             next.PerformClick();
             AssertCalendar(schedule, "2008-04");
+            Assert.All(schedule.DoGetValues().Cast<ScheduleElement>(), e => Assert.Equal("", e.ShiftCode));
             Assert.False(next.Enabled);
 
             prior.PerformClick();

@@ -237,6 +237,7 @@ namespace DALDETRO.Client.Attend {
 						// Each call builds a fresh ScheduleElement in every Tag, so values and
 						// shifts from the previous schedule are dropped. The Tag casts in the
 						// other methods depend on this having run.
+						DoGetShiftElement(c as PanelControl).EditValue = null;
 						c.Tag = new ScheduleElement(_scheduleType,null,DoGetDateElement(c as PanelControl),DoGetShiftElement(c as PanelControl));
 					}
 				}

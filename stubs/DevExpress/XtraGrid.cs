@@ -269,7 +269,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void DeleteRow(int rowHandle)
         {
             DataRow row = GetDataRow(rowHandle);
-            if (row != null) row.Delete();
+            if (row == null) return;
+            // 先结束单元格编辑，否则删去正在编辑的行后表格出错
+            Grid.CurrentCell = null;
+            row.Delete();
         }
 
         /// <summary>

@@ -44,8 +44,9 @@ namespace DALDETRO.Client.DataProxy
         /// </summary>
         public DataTable InsertDefaultToTable(DataTable detail, DataTable itemDefs)
         {
-            if (detail.Rows.Count == 0) detail.Rows.Add(detail.NewRow());
-            DataRow row = detail.Rows[0];
+            if (detail.Rows.Count > 0) return detail;
+            DataRow row = detail.NewRow();
+            detail.Rows.Add(row);
             foreach (DataRow def in itemDefs.Rows)
             {
                 string field = ConvertEx.ToString(def[TdefItems.ItemFieldName]);

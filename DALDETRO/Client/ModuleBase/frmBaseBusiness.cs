@@ -205,10 +205,34 @@ namespace DALDETRO.Client.ModuleBase
             Msg.ShowInformation(_MsgLog.Lines.Count == 0 ? "本画面还没有消息。" : string.Join(Environment.NewLine, _MsgLog.Lines));
         }
 
+        /// <summary>
+        /// 按本画面的状态：新增、修改中只能保存、取消；其余时候不能保存、取消；历史、关闭总可用
+        /// </summary>
+        public override bool ButtonAuthorized(Actions actionType)
+        {
+            bool editing = _ActionType == Actions.Add || _ActionType == Actions.Edit;
+            switch (actionType)
+            {
+                case Actions.Save:
+                case Actions.Cancel:
+                    return editing;
+                case Actions.Add:
+                case Actions.Edit:
+                case Actions.Delete:
+                case Actions.Lock:
+                case Actions.View:
+                case Actions.Clone:
+                    return !editing;
+                default:
+                    return base.ButtonAuthorized(actionType);
+            }
+        }
+
         private void SetActionType(Actions actionType)
         {
             _ActionType = actionType;
             SetDetailEditorsAccessable(null, actionType == Actions.Add || actionType == Actions.Edit);
+            if (_ToolBarRegister != null) RegisterMDIToolBar(_ToolBarRegister);
         }
 
         #endregion
