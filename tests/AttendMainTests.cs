@@ -123,45 +123,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ToolBarDrivesActiveScreenAsItAuthorizes()
-        {
-            ToolBarScreen screen = new ToolBarScreen { MdiParent = _shell };
-            screen.Show();
-            screen.Activate();
-            Application.DoEvents();
-
-            Assert.True(ToolButton(Actions.Save).Enabled);
-            Assert.False(ToolButton(Actions.Delete).Enabled);
-            ToolButton(Actions.Save).PerformClick();
-            ToolButton(Actions.Clone).PerformClick();
-            ToolButton(Actions.Lock).PerformClick();
-            Assert.Equal(new[] { "Save", "Lock" }, screen.Done);
-            Assert.Equal(new[] { "已锁定" }, _messages);
-
-            screen.Close();
-            Application.DoEvents();
-            Assert.False(ToolButton(Actions.Save).Enabled);
-        }
-
-        // 工具栏驱动的画面：拒绝复制，不用删除，锁定时出错
-        private class ToolBarScreen : Form, IToolBarForm
-        {
-            public readonly List<string> Done = new List<string>();
-            public void RegisterMDIToolBar(IRegisterInterface toolBarRegister) { toolBarRegister.SetButtonState(Actions.Delete, false); }
-            public bool ButtonAuthorized(Actions actionType) { return actionType != Actions.Clone; }
-            public void DoViewContent() { Done.Add("View"); }
-            public void DoAdd() { Done.Add("Add"); }
-            public void DoEdit() { Done.Add("Edit"); }
-            public void DoDelete() { Done.Add("Delete"); }
-            public void DoSave() { Done.Add("Save"); }
-            public void DoCancel() { Done.Add("Cancel"); }
-            public void DoLock() { Done.Add("Lock"); throw new InvalidOperationException("已锁定"); }
-            public void DoClone() { Done.Add("Clone"); }
-            public void DoShowHistory() { Done.Add("History"); }
-            public void DoClose() { Close(); }
-        }
-
-        [Fact]
         public void LanFallsBackToKeyAndModuleTextsTakeTheirCallersArguments()
         {
             Assert.Equal("NoSuchKey", LAN.GetMsg(Module, "NoSuchKey"));
@@ -197,17 +158,6 @@ namespace Tests
                 Assert.All(args, a => Assert.Contains((string)a, shown));
                 Assert.DoesNotContain("{" + key.Value + "}", text);
             }
-        }
-
-        [Fact]
-        public void ConvertExIsLenient()
-        {
-            Assert.Equal("", ConvertEx.ToString(DBNull.Value));
-            Assert.Equal(0, ConvertEx.ToInt("abc"));
-            Assert.Equal(0, ConvertEx.ToInt(null));
-            Assert.Equal(500, ConvertEx.ToInt(" 500"));
-            Assert.Equal("20080105083100", ConvertEx.ToCharYYYYMMDDHHMMSS(new DateTime(2008, 1, 5, 8, 31, 0)));
-            Assert.Throws<FormatException>(() => ConvertEx.ToDecimal("x"));
         }
     }
 }

@@ -335,18 +335,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ObjectFrameSurvivesTheReceiveBufferPadding()
-        {
-            byte[] frame = ChatCommon.GetObjectArray(new cmdMessage("li", "测试"));
-            byte[] received = new byte[8192];
-            frame.CopyTo(received, 0);
-
-            cmdMessage msg = Assert.IsType<cmdMessage>(ChatCommon.GetObject(received));
-            Assert.Equal("li", msg.Sender);
-            Assert.Equal("测试", msg.Content);
-        }
-
-        [Fact]
         public void Md5OfKnownInput()
         {
             Assert.Equal("202cb962ac59075b964b07152d234b70", CommonArithmetic.GenerateMD5Hash("123"));

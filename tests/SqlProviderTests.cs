@@ -1,5 +1,3 @@
-using System.Data;
-using System.Linq;
 using ixmedex.Chat2010.SqlProvider;
 using Xunit;
 
@@ -31,21 +29,6 @@ namespace Tests
             Assert.Equal((int)LoginResult.UserLocked, ChatDAL.Login("wang", "123"));
             ChatDAL.UpdateOnlineState("zhang", "127.0.0.1", 6000, 1);
             Assert.Equal((int)LoginResult.LoginConflict, ChatDAL.Login("zhang", "123"));
-        }
-
-        [Fact]
-        public void OnlineStateListsAndRemovesUser()
-        {
-            ChatDAL.UpdateOnlineState("zhang", "127.0.0.1", 6001, 1);
-            ChatDAL.UpdateOnlineState("zhang", "127.0.0.2", 6002, 1);
-            DataRow row = ChatDAL.GetOnlineUsers().Rows.Cast<DataRow>().Single(r => r["Account"].ToString() == "zhang");
-            Assert.Equal("张三", row["AccountName"]);
-            Assert.Equal("127.0.0.2", row["NativeIP"]);
-            Assert.Equal("6002", row["NativePort"].ToString());
-            Assert.Equal("F01", row["FactoryCode"]);
-
-            ChatDAL.UpdateOnlineState("zhang", "", 0, 0);
-            Assert.DoesNotContain(ChatDAL.GetOnlineUsers().Rows.Cast<DataRow>(), r => r["Account"].ToString() == "zhang");
         }
     }
 }

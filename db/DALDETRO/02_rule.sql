@@ -1,4 +1,4 @@
--- 考勤规则（daldetro.md §3）：规则表头、规则明细（每项设置一列）、设置定义
+-- 考勤规则：规则表头、规则明细（每项设置一列）、设置定义
 CREATE TABLE dbo.AttendRule (
     RuleCode varchar(20) PRIMARY KEY,
     Note varchar(100) NOT NULL,

@@ -1,4 +1,4 @@
--- 部门、员工与绩效评分（daldetro.md §3）；粮期表 HrPeriod 在 05_schedule.sql
+-- 部门、员工与绩效评分；粮期表 HrPeriod 在 05_schedule.sql
 
 CREATE TABLE dbo.Department (
     DepartNo   varchar(20) PRIMARY KEY,

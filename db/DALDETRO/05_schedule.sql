@@ -1,4 +1,4 @@
--- 粮期、班次与每日考勤结果（daldetro.md §3）：排班日历与未确认考勤数据用到的表
+-- 粮期、班次与每日考勤结果：排班日历与未确认考勤数据用到的表
 
 -- 粮期：FlagCurrent='Y' 的一行是系统当前粮期（FactorySettings.AttendPeriod）
 CREATE TABLE dbo.HrPeriod (

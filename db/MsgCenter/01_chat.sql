@@ -1,4 +1,4 @@
--- 聊天数据库 MsgCenter：用户表、在线表及两个存储过程（chat.md §4）
+-- 聊天数据库 MsgCenter：用户表、在线表及两个存储过程
 CREATE SCHEMA IF NOT EXISTS dbo;
 SET search_path = dbo, public;
 

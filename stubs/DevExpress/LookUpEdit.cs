@@ -188,29 +188,29 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo(string fieldName, int width, string caption)
-            : this(fieldName, caption, width, FormatType.None, "", true, HorzAlignment.Default) { }
-
-        public LookUpColumnInfo(string fieldName, string caption)
-            : this(fieldName, caption, 20, FormatType.None, "", true, HorzAlignment.Default) { }
-
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
         {
             FieldName = fieldName;
             Caption = caption;
             Width = width;
-            FormatType = formatType;
+            Visible = true;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption)
+            : this(fieldName, 20, caption) { }
+
+        // 格式类型与对齐不起作用
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
+            : this(fieldName, width, caption)
+        {
             FormatString = formatString;
             Visible = visible;
-            Alignment = alignment;
         }
 
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }
-        public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
         public bool Visible { get; set; }
-        public HorzAlignment Alignment { get; set; }
 
         // 该列在一行中显示的文字；没有该字段时为空
         internal string GetText(DataRow row)

@@ -39,11 +39,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public int SelectedIndex
-        {
-            get { return _selectedIndex; }
-        }
-
         // 选中第 index 项（-1 不选），序号改变时引发 SelectedIndexChanged
         private void Select(int index)
         {

@@ -1,13 +1,13 @@
 // 替身：DevExpress.Utils 中文字对齐、格式与编辑方式的类型
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center, Far }
 
-    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum WordWrap { Wrap }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { DateTime, Custom }
 
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
+    public enum EditorShowMode { MouseUp }
 
     /// <summary>
     /// 文字选项，只作记录

@@ -97,11 +97,7 @@ namespace DevExpress.XtraEditors
         protected virtual void OnButtonClick()
         {
             if (!Enabled || ReadOnly) return;
-            if (ButtonClick != null)
-            {
-                EditorButton button = Properties.Buttons.Count > 0 ? Properties.Buttons[0] : new EditorButton();
-                ButtonClick(this, new ButtonPressedEventArgs(button));
-            }
+            if (ButtonClick != null) ButtonClick(this, new ButtonPressedEventArgs());
         }
     }
 
@@ -203,12 +199,8 @@ namespace DevExpress.XtraEditors
 
         internal IEnumerable<NavigatorButton> All { get { return _buttons.Values; } }
 
-        public NavigatorButton First { get { return _buttons[NavigatorButtonType.First]; } }
         public NavigatorButton PrevPage { get { return _buttons[NavigatorButtonType.PrevPage]; } }
-        public NavigatorButton Prev { get { return _buttons[NavigatorButtonType.Prev]; } }
-        public NavigatorButton Next { get { return _buttons[NavigatorButtonType.Next]; } }
         public NavigatorButton NextPage { get { return _buttons[NavigatorButtonType.NextPage]; } }
-        public NavigatorButton Last { get { return _buttons[NavigatorButtonType.Last]; } }
         public NavigatorButton Append { get { return _buttons[NavigatorButtonType.Append]; } }
         public NavigatorButton Remove { get { return _buttons[NavigatorButtonType.Remove]; } }
         public NavigatorButton Edit { get { return _buttons[NavigatorButtonType.Edit]; } }
@@ -291,18 +283,17 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Ellipsis, Combo, Glyph, SpinUp, SpinDown, OK, Close, Delete }
+    public enum ButtonPredefines { Combo, Glyph }
 
     public enum StyleIndeterminate { Unchecked, Checked, Grayed, Inactive }
 
     /// <summary>
-    /// 编辑器上的按钮，只作记录
+    /// 编辑器上的按钮，不起作用
     /// </summary>
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -311,8 +302,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; private set; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);

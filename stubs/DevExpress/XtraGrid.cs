@@ -137,7 +137,7 @@ namespace DevExpress.XtraGrid.Repository
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ScrollVisibility { Auto, Always, Never }
+    public enum ScrollVisibility { Always }
 
     /// <summary>
     /// 视图基类
@@ -369,7 +369,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.Data
 {
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum UnboundColumnType { Decimal }
 
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Count }
 }

@@ -64,7 +64,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             _optionsBehavior = new VGridOptionsBehavior(this);
             _rows = new VGridRows(this, null);
-            _grid = new CellGrid();
+            _grid = new DataGridView();
             _grid.Dock = DockStyle.Fill;
             _grid.AllowUserToAddRows = false;
             _grid.AllowUserToDeleteRows = false;
@@ -134,16 +134,6 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         private DataTable Table { get { return _dataSource as DataTable; } }
-
-        // Esc 还原编辑中的值时也清除错误提示
-        private class CellGrid : DataGridView
-        {
-            protected override bool ProcessDialogKey(Keys keyData)
-            {
-                if (keyData == Keys.Escape && CurrentCell != null) CurrentCell.ErrorText = "";
-                return base.ProcessDialogKey(keyData);
-            }
-        }
 
         private List<DataRow> Records()
         {
@@ -402,8 +392,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         internal VGridControl Grid { get { return _grid ?? (_parent == null ? null : _parent.Grid); } }
 
         public int Count { get { return _rows.Count; } }
-
-        public BaseRow this[int index] { get { return _rows[index]; } }
 
         public void Add(BaseRow row)
         {

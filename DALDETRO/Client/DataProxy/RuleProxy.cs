@@ -197,7 +197,6 @@ namespace DALDETRO.Client.DataProxy
             Reload(business.Tables[TRule.TableName], saved.Tables[TRule.TableName]);
             Reload(detail, saved.Tables[TRuleDetail.TableName]);
             result.Success = true;
-            result.Tag = business;
             return result;
         }
 

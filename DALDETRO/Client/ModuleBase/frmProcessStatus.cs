@@ -19,7 +19,6 @@ namespace DALDETRO.Client.ModuleBase
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ClientSize = new Size(260, 70);
             this.ControlBox = false;
-            this.TopMost = true;
             this.Text = "请稍候";
         }
 
