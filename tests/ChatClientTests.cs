@@ -221,6 +221,8 @@ namespace Tests
         public void ReceivedMessageIsQueuedAndFlashedUntilOpenedThenGoesToTheOpenWindow()
         {
             ClearOnline();
+            //每次不同的内容：窗口里还有以前保存的聊天记录
+            string id = Guid.NewGuid().ToString("N");
             int port;
             ChatClientLib lib = StartAsZhang(out port);
             try
@@ -229,9 +231,9 @@ namespace Tests
                 _uc.AddConnection(new ChatConnection("李四", "li", "F02", "127.0.0.1", 6101, ChatState.Online));
 
                 //没有聊天窗口：排队、闪烁、加入通知
-                lib.SendToClient(me, new cmdMessage("li", "在吗"));
+                lib.SendToClient(me, new cmdMessage("li", "在吗" + id));
                 Assert.True(WaitFor(() => lib.NotifyList.Count == 1));
-                Assert.Equal("在吗", _uc.GetConnection("li").ReceivedMessage[0]);
+                Assert.Equal("在吗" + id, _uc.GetConnection("li").ReceivedMessage[0]);
                 Assert.True(WaitFor(() => ItemOf("li").Appearance.ForeColor == System.Drawing.Color.DodgerBlue));
 
                 //处理通知：打开窗口，显示该消息，停止闪烁
@@ -240,17 +242,17 @@ namespace Tests
                 Assert.NotNull(window);
                 Assert.Empty(lib.NotifyList);
                 Assert.Empty(_uc.GetConnection("li").ReceivedMessage);
-                Assert.Contains("在吗", ShownText(window));
+                Assert.Contains("在吗" + id, ShownText(window));
                 Assert.Equal(System.Drawing.Color.Black, ItemOf("li").Appearance.ForeColor);
 
                 //窗口开着：消息直接显示在窗口
-                lib.SendToClient(me, new cmdMessage("li", "下午开会"));
-                Assert.True(WaitFor(() => ShownText(window).Contains("下午开会")));
+                lib.SendToClient(me, new cmdMessage("li", "下午开会" + id));
+                Assert.True(WaitFor(() => ShownText(window).Contains("下午开会" + id)));
                 Assert.Empty(lib.NotifyList);
 
                 //窗口关了：又排队
                 window.Close();
-                lib.SendToClient(me, new cmdMessage("li", "收到请回复"));
+                lib.SendToClient(me, new cmdMessage("li", "收到请回复" + id));
                 Assert.True(WaitFor(() => lib.NotifyList.Count == 1));
             }
             finally
