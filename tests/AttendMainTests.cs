@@ -49,7 +49,7 @@ namespace Tests
 
         private ToolStripItem ToolButton(Actions action)
         {
-            return _shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action];
+            return Shell.ToolButton(_shell, action);
         }
 
         [Fact]

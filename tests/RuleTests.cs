@@ -65,7 +65,7 @@ namespace Tests
 
         private bool ToolEnabled(Actions action)
         {
-            return _shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action].Enabled;
+            return Shell.ToolButton(_shell, action).Enabled;
         }
 
         // 在列表页按规则编码范围查找，选中指定的行

@@ -51,9 +51,14 @@ namespace Tests
             return shell.MdiChildren.OfType<T>().Single();
         }
 
+        public static ToolStripItem ToolButton(frmMain shell, Actions action)
+        {
+            return shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action];
+        }
+
         public static void Click(frmMain shell, Actions action)
         {
-            shell.Controls.OfType<MDIToolBar>().Single().Items["btn" + action].PerformClick();
+            ToolButton(shell, action).PerformClick();
             Application.DoEvents();
         }
     }
