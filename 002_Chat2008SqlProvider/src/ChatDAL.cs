@@ -46,9 +46,12 @@ namespace Chat2008.SqlProvider
             }
             else
                 LoginR = (int)LoginResult.UserLocked;
-            Loginer.Current.Account = account;
-            Loginer.Current.AccountName = row["UserName"].ToString();
-            Loginer.Current.FactoryCode = row["FactoryCode"].ToString();
+            if (LoginR == (int)LoginResult.Success)
+            {
+                Loginer.Current.Account = account;
+                Loginer.Current.AccountName = row["UserName"].ToString();
+                Loginer.Current.FactoryCode = row["FactoryCode"].ToString();
+            }
             return LoginR;
         }
 

@@ -16,6 +16,16 @@ namespace Chat2008.SqlProvider
             }
         }
 
+        private static string _connString = "";
+
+        /// <summary>
+        /// 设置数据库连接字符
+        /// </summary>
+        public static void SetConnectionString(string str)
+        {
+            _connString = str;
+        }
+
         /// <summary>
         /// 返回SQL Server的连接字符串
         /// </summary>
@@ -23,7 +33,7 @@ namespace Chat2008.SqlProvider
         {
             get 
             {
-                string connstr="Data Source=dbhost.example\\SQLEXPRESS;Initial Catalog=MsgCenter; User Id=sa;Password =<password>;Connect Timeout=200";
+                string connstr = _connString;
                 return connstr; 
             }
         }
@@ -35,31 +45,33 @@ namespace Chat2008.SqlProvider
         /// <returns></returns>
         public DataSet GetDataSet(string sql)
         {
-            SqlConnection conn = new SqlConnection(ConnectionString);
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                SqlCommand command = new SqlCommand(sql, conn);
+                command.CommandTimeout = 200;
+                DataSet ds = new DataSet();
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(ds);
 
-            conn.Open();
-            SqlCommand command = new SqlCommand(sql, conn);
-            command.CommandTimeout = 200;
-            DataSet ds = new DataSet();
-            SqlDataAdapter adapter = new SqlDataAdapter(command);
-            adapter.Fill(ds);
-
-            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
-            return ds;
+                if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+                return ds;
+            }
         }
 
         public DataTable GetDataTable(string sql)
         {
-            SqlConnection conn = new SqlConnection(ConnectionString);
-
-            conn.Open();
-            SqlCommand command = new SqlCommand(sql, conn);
-            command.CommandTimeout = 200;
-            DataTable dt = new DataTable();
-            SqlDataAdapter adapter = new SqlDataAdapter(command);
-            adapter.Fill(dt);
-            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
-            return dt;
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                SqlCommand command = new SqlCommand(sql, conn);
+                command.CommandTimeout = 200;
+                DataTable dt = new DataTable();
+                SqlDataAdapter adapter = new SqlDataAdapter(command);
+                adapter.Fill(dt);
+                if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+                return dt;
+            }
         }
 
         /// <summary>
@@ -69,14 +81,15 @@ namespace Chat2008.SqlProvider
         /// <returns></returns>
         public int ExecuteNonQuery(string sql)
         {
-            SqlConnection conn = new SqlConnection(ConnectionString);
-
-            conn.Open();
-            SqlCommand command = new SqlCommand(sql, conn);
-            command.CommandTimeout = 600;
-            int ret = command.ExecuteNonQuery();
-            if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
-            return ret;
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                SqlCommand command = new SqlCommand(sql, conn);
+                command.CommandTimeout = 600;
+                int ret = command.ExecuteNonQuery();
+                if (conn.State != System.Data.ConnectionState.Closed) conn.Close();
+                return ret;
+            }
         }
     }
 }

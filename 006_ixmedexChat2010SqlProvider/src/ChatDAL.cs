@@ -141,18 +141,20 @@ namespace ixmedex.Chat2010.SqlProvider
         /// </summary>
         public DataSet GetDataSet(string sql)
         {
-            SqlConnection cn = new SqlConnection(ConnectionString);
-            cn.Open();
-            SqlCommand sqlcmd = new SqlCommand(sql, cn);
-            sqlcmd.CommandTimeout = 200;
+            using (SqlConnection cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                sqlcmd.CommandTimeout = 200;
 
-            DataSet ds = new DataSet();
-            SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
-            da.Fill(ds);
+                DataSet ds = new DataSet();
+                SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
+                da.Fill(ds);
 
-            if (cn.State != ConnectionState.Closed)
-                cn.Close();
-            return ds;
+                if (cn.State != ConnectionState.Closed)
+                    cn.Close();
+                return ds;
+            }
         }
 
         /// <summary>
@@ -160,20 +162,22 @@ namespace ixmedex.Chat2010.SqlProvider
         /// </summary>
         public DataSet GetDataSet(string sql, SqlParameter[] parameters)
         {
-            SqlConnection cn = new SqlConnection(ConnectionString);
-            cn.Open();
-            SqlCommand sqlcmd = new SqlCommand(sql, cn);
-            sqlcmd.CommandTimeout = 200;
-            if (parameters != null)
-                sqlcmd.Parameters.AddRange(parameters);
+            using (SqlConnection cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                sqlcmd.CommandTimeout = 200;
+                if (parameters != null)
+                    sqlcmd.Parameters.AddRange(parameters);
 
-            DataSet ds = new DataSet();
-            SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
-            da.Fill(ds);
+                DataSet ds = new DataSet();
+                SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
+                da.Fill(ds);
 
-            if (cn.State != ConnectionState.Closed)
-                cn.Close();
-            return ds;
+                if (cn.State != ConnectionState.Closed)
+                    cn.Close();
+                return ds;
+            }
         }
 
         /// <summary>
@@ -181,18 +185,20 @@ namespace ixmedex.Chat2010.SqlProvider
         /// </summary>
         public DataTable GetDataTable(string sql)
         {
-            SqlConnection cn = new SqlConnection(ConnectionString);
-            cn.Open();
-            SqlCommand sqlcmd = new SqlCommand(sql, cn);
-            sqlcmd.CommandTimeout = 200;
+            using (SqlConnection cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                sqlcmd.CommandTimeout = 200;
 
-            DataTable dt = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
-            da.Fill(dt);
+                DataTable dt = new DataTable();
+                SqlDataAdapter da = new SqlDataAdapter(sqlcmd);
+                da.Fill(dt);
 
-            if (cn.State != ConnectionState.Closed)
-                cn.Close();
-            return dt;
+                if (cn.State != ConnectionState.Closed)
+                    cn.Close();
+                return dt;
+            }
         }
 
         /// <summary>
@@ -200,14 +206,16 @@ namespace ixmedex.Chat2010.SqlProvider
         /// </summary>
         public int ExecuteNonQuery(string sql)
         {
-            SqlConnection cn = new SqlConnection(ConnectionString);
-            cn.Open();
-            SqlCommand sqlcmd = new SqlCommand(sql, cn);
-            sqlcmd.CommandTimeout = 600;
-            int result = sqlcmd.ExecuteNonQuery();
-            if (cn.State != ConnectionState.Closed)
-                cn.Close();
-            return result;
+            using (SqlConnection cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                sqlcmd.CommandTimeout = 600;
+                int result = sqlcmd.ExecuteNonQuery();
+                if (cn.State != ConnectionState.Closed)
+                    cn.Close();
+                return result;
+            }
         }
 
         /// <summary>
@@ -215,16 +223,18 @@ namespace ixmedex.Chat2010.SqlProvider
         /// </summary>
         public int ExecuteNonQuery(string sql, SqlParameter[] parameters)
         {
-            SqlConnection cn = new SqlConnection(ConnectionString);
-            cn.Open();
-            SqlCommand sqlcmd = new SqlCommand(sql, cn);
-            sqlcmd.CommandTimeout = 600;
-            if (parameters != null)
-                sqlcmd.Parameters.AddRange(parameters);
-            int result = sqlcmd.ExecuteNonQuery();
-            if (cn.State != ConnectionState.Closed)
-                cn.Close();
-            return result;
+            using (SqlConnection cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                sqlcmd.CommandTimeout = 600;
+                if (parameters != null)
+                    sqlcmd.Parameters.AddRange(parameters);
+                int result = sqlcmd.ExecuteNonQuery();
+                if (cn.State != ConnectionState.Closed)
+                    cn.Close();
+                return result;
+            }
         }
 
     }//end class
