@@ -203,9 +203,19 @@ namespace Tests
             try
             {
                 ChatConnection me = new ChatConnection("", "", "", "127.0.0.1", port, ChatState.Online);
+                //坏数据报错后继续监听
+                using (TcpClient bad = new TcpClient("127.0.0.1", port))
+                    bad.Client.Send(new byte[] { 255, 255, 255, 255, 255, 1, 2, 3 });
+                Assert.True(WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "错误")));
+                Form error = Application.OpenForms.Cast<Form>().Single(f => f.Text == "错误");
+                error.Invoke(new Action(error.Close));
+
+                //按部门分组时，设计时的分组没有部门
+                _uc.ShowUserType = ShowUser.ByGroup;
                 lib.SendToClient(me, new cmdNotifyOnline("li", "李四", "F02", "127.0.0.1", 6100));
                 Assert.True(WaitFor(() => _uc.IsConnectionExists("li")));
                 Assert.Equal(6100, _uc.GetConnection("li").Port);
+                Assert.NotNull(ItemOf("li"));
 
                 lib.SendToClient(me, new cmdExit("li"));
                 Assert.True(WaitFor(() => !_uc.IsConnectionExists("li")));
@@ -279,10 +289,33 @@ namespace Tests
         }
 
         [Fact]
+        public void LongMessageArrivingInSeveralPartsIsReceivedWhole()
+        {
+            ClearOnline();
+            byte[] random = new byte[1 << 20];
+            new Random().NextBytes(random);
+            string text = Convert.ToBase64String(random);
+            int port;
+            ChatClientLib lib = StartAsZhang(out port);
+            try
+            {
+                _uc.AddConnection(new ChatConnection("李四", "li", "F02", "127.0.0.1", 6101, ChatState.Online));
+                lib.SendToClient(new ChatConnection("", "", "", "127.0.0.1", port, ChatState.Online), new cmdMessage("li", text));
+                Assert.True(WaitFor(() => lib.NotifyList.Count == 1));
+                Assert.Equal(text, _uc.GetConnection("li").ReceivedMessage[0]);
+            }
+            finally
+            {
+                lib.StopMessageServer();
+            }
+        }
+
+        [Fact]
         public void HistoryIsSavedReadBackAndShownAsToday()
         {
             string text = "历史 " + Guid.NewGuid();
             DateTime at = DateTime.Today.AddHours(9);
+            MessageHistory.Instance.AddMessage("li", "李四", "zhang", "张三", text + "昨天", at.AddDays(-1));
             for (int i = 0; i < 3; i++)
             {
                 if (i % 2 == 0)
@@ -293,6 +326,8 @@ namespace Tests
             MessageHistory.Instance.SaveHistory();
 
             Assert.Equal(new[] { text + 0, text + 1, text + 2 }, new MessageHistory().GetMessages("zhang", "li", true)
+                .Select(r => r["Content"].ToString()).Where(c => c.StartsWith(text)).ToArray());
+            Assert.Equal(new[] { text + "昨天", text + 0, text + 1, text + 2 }, new MessageHistory().GetMessages("zhang", "li", false)
                 .Select(r => r["Content"].ToString()).Where(c => c.StartsWith(text)).ToArray());
             string shown = new ChatClientLib(_uc).LoadHistory("zhang", "li");
             Assert.Contains("李四  " + at.AddSeconds(1).ToString("HH:mm:ss") + Environment.NewLine + text + 1, shown);

@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Drawing;
+using System.IO;
 using ixmedex.Chat2010.SqlProvider;
 
 namespace PelsaTec.Chat2010.Library
@@ -35,7 +36,7 @@ namespace PelsaTec.Chat2010.Library
 
         public ChatClientLib(IConnectionList Connections)
         {
-            this._LocalServerIP = Dns.GetHostAddresses(Dns.GetHostName())[0];
+            this._LocalServerIP = ChatCommon.GetNativeIP();
             this._ConnectionList = Connections;
             this._CurrentConnection = new ChatConnection(Loginer.Current.AccountName, Loginer.Current.Account, Loginer.Current.FactoryCode, this._LocalServerIP.ToString(), this._LocalServerPort, ChatState.Online);
         }
@@ -115,23 +116,28 @@ namespace PelsaTec.Chat2010.Library
         /// </summary>
         private void DoStartServerListener()
         {
-            try
+            while (this._ServerRunning)
             {
-                while (this._ServerRunning)
+                Socket sk = null;
+                try
                 {
                     if (this._ServerListener == null)
                         return;
 
                     //阻断当前线程，等待客户连接.
-                    Socket sk = this._ServerListener.AcceptSocket();
+                    sk = this._ServerListener.AcceptSocket();
 
                     if (sk == null)
                         continue;
 
-                    //判断数据是否正常.
-                    byte[] recv = new byte[sk.ReceiveBufferSize];
-                    int setLength = sk.Receive(recv);
-                    if (setLength <= 0)
+                    //判断数据是否正常. 读到对方关闭连接为止, 数据可能分几段到达.
+                    MemoryStream ms = new MemoryStream();
+                    byte[] buffer = new byte[sk.ReceiveBufferSize];
+                    int setLength;
+                    while ((setLength = sk.Receive(buffer)) > 0)
+                        ms.Write(buffer, 0, setLength);
+                    byte[] recv = ms.ToArray();
+                    if (recv.Length <= 0)
                         continue;
 
                     //判断是对象
@@ -143,14 +149,20 @@ namespace PelsaTec.Chat2010.Library
                     else
                         sk.Close();
                 }
-            }
-            catch (Exception ex)
-            {
-                Msg.ShowException(ex);
-                if (ex is ThreadAbortException)
+                catch (Exception ex)
                 {
-                    if ((ex as ThreadAbortException).ExceptionState.ToString() == "101")
-                        this._ServerRunning = false;
+                    //一个连接出错不结束监听
+                    Msg.ShowException(ex);
+                    if (ex is ThreadAbortException)
+                    {
+                        if ((ex as ThreadAbortException).ExceptionState.ToString() == "101")
+                            this._ServerRunning = false;
+                    }
+                }
+                finally
+                {
+                    if (sk != null)
+                        sk.Close();
                 }
             }
         }
@@ -174,11 +186,17 @@ namespace PelsaTec.Chat2010.Library
         public void SendToClient(ChatConnection conn, cmdBase message)
         {
             TcpClient tc = new TcpClient();
-            ChatCommon.TryConnect(tc, conn.IP, conn.Port);
-            byte[] buffer = ChatCommon.GetObjectArray(message);
-            if (tc.Connected)
-                tc.Client.Send(buffer);
-            tc.Close();
+            try
+            {
+                ChatCommon.TryConnect(tc, conn.IP, conn.Port);
+                byte[] buffer = ChatCommon.GetObjectArray(message);
+                if (tc.Connected)
+                    tc.Client.Send(buffer);
+            }
+            finally
+            {
+                tc.Close();
+            }
         }
 
 

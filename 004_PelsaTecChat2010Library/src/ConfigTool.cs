@@ -72,10 +72,12 @@ namespace PelsaTec.Chat2010.Library
         public static object GetConfig(string path,Type  configType)
         {
             XmlSerializer xs = new XmlSerializer(configType);
-            Stream s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            object obj = xs.Deserialize(s);
-            s.Close();
-            return obj;
+            using (Stream s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                object obj = xs.Deserialize(s);
+                s.Close();
+                return obj;
+            }
         }
 
         /// <summary>
@@ -86,10 +88,12 @@ namespace PelsaTec.Chat2010.Library
         public static void SaveConfig(object config,string filePath)
         {
             XmlSerializer xs = new XmlSerializer(config.GetType());
-            Stream s = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-            xs.Serialize(s, config);
-            s.Flush();
-            s.Close();
+            using (Stream s = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+            {
+                xs.Serialize(s, config);
+                s.Flush();
+                s.Close();
+            }
         }
 
         #endregion

@@ -175,7 +175,10 @@ namespace PelsaTec.Chat2010.Library
             string today = DateTime.Today.ToString("yyyyMMdd");
             string from = EscapeFilter(fromUser);
             string to = EscapeFilter(toUser);
-            DataRow[] rows = this._LocalHistory.Select(string.Format("((FromUser='{0}' and ToUser='{1}') or (FromUser='{2}' and ToUser='{3}')) and ReceiveDate='{4}'", from, to, to, from, today), TMessageHistory.ReceiveDate + "," + TMessageHistory.ReceiveTime);
+            string filter = string.Format("((FromUser='{0}' and ToUser='{1}') or (FromUser='{2}' and ToUser='{3}'))", from, to, to, from);
+            if (onlyToday)
+                filter += string.Format(" and ReceiveDate='{0}'", today);
+            DataRow[] rows = this._LocalHistory.Select(filter, TMessageHistory.ReceiveDate + "," + TMessageHistory.ReceiveTime);
             return rows;
         }
 

@@ -24,10 +24,12 @@ namespace PelsaTec.Chat2010.Library
         public static void WriteSettings(SystemConfig config)
         {
              XmlSerializer s = new XmlSerializer(typeof(SystemConfig));
-             Stream w = new FileStream(GetConfigPath(), FileMode.Create,
-                                      FileAccess.Write, FileShare.ReadWrite);
-             s.Serialize(w, config);
-             w.Close();
+             using (Stream w = new FileStream(GetConfigPath(), FileMode.Create,
+                                      FileAccess.Write, FileShare.ReadWrite))
+             {
+                 s.Serialize(w, config);
+                 w.Close();
+             }
         }
 
         public static void ReadSettings()
@@ -41,10 +43,12 @@ namespace PelsaTec.Chat2010.Library
             else
             {
                 XmlSerializer s = new XmlSerializer(typeof(SystemConfig));
-                Stream r = new FileStream(fileName, FileMode.Open,
-                                      FileAccess.Read, FileShare.ReadWrite);
-                CurrentConfig = (SystemConfig)s.Deserialize(r);
-                r.Close();
+                using (Stream r = new FileStream(fileName, FileMode.Open,
+                                      FileAccess.Read, FileShare.ReadWrite))
+                {
+                    CurrentConfig = (SystemConfig)s.Deserialize(r);
+                    r.Close();
+                }
             }
         }
 

@@ -114,7 +114,7 @@ namespace PelsaTec.Chat2010.Library
         private NavBarGroup GetGroupByFactory(string factory)
         {
             foreach (NavBarGroup group in this.navBarControl.Groups)
-                if (group.Tag.ToString() == factory)
+                if (group.Tag != null && group.Tag.ToString() == factory)
                     return group;
 
             return null;
@@ -168,7 +168,10 @@ namespace PelsaTec.Chat2010.Library
                 _connections.Add(conn);
                 #endregion 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Msg.ShowException(ex);
+            }
             finally
             {
                 navBarControl.EndUpdate();
