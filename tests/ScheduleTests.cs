@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -233,6 +234,8 @@ namespace Tests
             AssertCalendar(schedule, "2008-02");
             Assert.Equal("P_7X1", Cells(schedule).First().Key);
             Assert.Equal("P_2X6", Cells(schedule).Last().Key);
+            // 今天不在这一期，哪一格都不标为今天（这一期含 1 到 31 每个日号）
+            Assert.DoesNotContain(Cells(schedule), c => Find<PanelControl>(schedule, c.Key).BackColor == Color.FromName("GradientInactiveCaption"));
             Assert.Empty(_messages);
         }
 

@@ -305,7 +305,7 @@ namespace DALDETRO.Client.Attend {
 							DateTime d = DateTime.Parse(value.ToString());
 							// Values are parsed back as dates, so this only suits period mode,
 							// where every value is a DateTime.
-							if(d.Day == DateTime.Today.Day){
+							if(d.Date == DateTime.Today){
 								c.BackColor = System.Drawing.Color.FromName("GradientInactiveCaption");
 								(c as DevExpress.XtraEditors.PanelControl).BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
 							}
