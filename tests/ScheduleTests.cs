@@ -291,9 +291,19 @@ namespace Tests
 
             // 键入字符：把 WM_CHAR 交给编辑框（Xvfb 下没有窗口管理器给焦点，SendKeys 送不到）
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char c in "23")
-                wndProc.Invoke(batch.InnerEditor, new object[] { Message.Create(batch.InnerEditor.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            Action<string> type = text =>
+            {
+                foreach (char c in text)
+                    wndProc.Invoke(batch.InnerEditor, new object[] { Message.Create(batch.InnerEditor.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            };
+            type("23");
             Assert.Equal("0803-0012", batch.BatchNo);
+
+            // 选中的文字由键入的字符替换，不计入长度：选中十位的缺省批号即可改键入新批号
+            batch.InnerButton.PerformClick();
+            batch.InnerEditor.SelectAll();
+            type("B0815");
+            Assert.Equal("B0815", batch.BatchNo);
         }
     }
 }

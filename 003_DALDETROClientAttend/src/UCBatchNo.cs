@@ -191,9 +191,9 @@ namespace DALDETRO.Client.Attend
             // Control keys such as Backspace fall outside the printable range and always pass
             // through, so the user can still delete text once the limit is reached.
             if (e.KeyChar < ' ' || e.KeyChar > '~') return;
-            // A length above MAX_BATCH_NO_LEN - 1 means nine characters are already in the box, so
-            // the next printable key is swallowed.
-            if (txtBatchNo.Text.Length > MAX_BATCH_NO_LEN - 1)
+            // The key replaces the selected text, so only the unselected characters count: nine of
+            // them already in the box means the next printable key is swallowed.
+            if (txtBatchNo.Text.Length - txtBatchNo.SelectionLength > MAX_BATCH_NO_LEN - 1)
             {
                 e.KeyChar = (char)0;
                 e.Handled = true;
