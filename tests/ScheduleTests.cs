@@ -137,13 +137,17 @@ namespace Tests
         {
             Assert.Null(AttendProxy.GetUnconfirmedAttendData("2008-04", ""));
 
-            int before = 0, after = 0;
+            int before = 0, after = 0, cleared = 0;
             OnNextDialog(dialog =>
             {
                 before = GridRows(dialog).Count;
                 Find<LookUpEdit>(dialog, "lookUpEdit1").EditValue = "2008-04";
                 Find<SimpleButton>(dialog, "btnSearch").PerformClick();
                 after = GridRows(dialog).Count;
+                // 清空期间再查询：同样提示没有资料
+                Find<LookUpEdit>(dialog, "lookUpEdit1").EditValue = null;
+                Find<SimpleButton>(dialog, "btnSearch").PerformClick();
+                cleared = GridRows(dialog).Count;
                 dialog.Close();
             });
             frmUnconfirmedAttendData.Execute(AttendProxy.GetUnconfirmedAttendData(FactorySettings.CurrentSettings.AttendPeriod, ""));
@@ -151,7 +155,8 @@ namespace Tests
 
             Assert.Equal(4, before);
             Assert.Equal(4, after);
-            Assert.Equal(new[] { "该期间没有待确认的考勤资料。" }, _messages);
+            Assert.Equal(4, cleared);
+            Assert.Equal(new[] { "该期间没有待确认的考勤资料。", "该期间没有待确认的考勤资料。" }, _messages);
         }
 
         [Fact]

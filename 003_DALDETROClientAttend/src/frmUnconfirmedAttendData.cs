@@ -65,10 +65,10 @@ namespace DALDETRO.Client.Attend
 
         private void SearchData(bool showmsg)
         {
-            // EditValue is not null-checked, so an empty period selection throws here. The second
+            // An empty period selection searches an empty period and finds nothing. The second
             // argument is always passed as an empty string. On a null or table-less result the
             // grid keeps its previous rows.
-            System.Data.DataSet ds = AttendProxy.GetUnconfirmedAttendData(lookUpEdit1.EditValue.ToString(), "");
+            System.Data.DataSet ds = AttendProxy.GetUnconfirmedAttendData(ConvertEx.ToString(lookUpEdit1.EditValue), "");
             if (ds != null && ds.Tables.Count > 0)
             {
                 gcSummary.DataSource = ds.Tables[0];
