@@ -202,9 +202,8 @@ namespace DALDETRO.Client.Attend {
 		}
 
 		private void DoSetScheduleTitle(){
-			// DayOfWeek.ToString gives the enum name, such as "Thursday", not the Chinese header
-			// text.
-			lblCurrentDate.Text = DateTime.Today.ToString("yyyy/MM/dd")+" "+DateTime.Today.DayOfWeek.ToString() ;
+			// The weekday is written in Chinese, like the column headers, such as "星期四".
+			lblCurrentDate.Text = DateTime.Today.ToString("yyyy/MM/dd")+" "+DateTime.Today.ToString("dddd",new System.Globalization.CultureInfo("zh-CN")) ;
 		}
 
 		private void DoPrepareLookupControl(){
@@ -710,9 +709,9 @@ namespace DALDETRO.Client.Attend {
 			ArrayList list = new ArrayList();
 			foreach(Control c in this._Elements) {
 				ScheduleElement element = c.Tag as ScheduleElement ;
-				// Hidden padding cells are left out, so the list holds just the days of the
-				// current layout.
-				if(c.Visible)list.Add(element);
+				// Padding cells have no value and are left out, so the list holds just the days of
+				// the current layout, whether or not the control is displayed.
+				if(element.Value != null)list.Add(element);
 			}
 			return list ;
 		}

@@ -52,6 +52,7 @@ namespace DALDETRO.Client.Attend
             frmUnconfirmedAttendData frm = new frmUnconfirmedAttendData();
             frm.ShowData(sourceData);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
