@@ -170,6 +170,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ScreenIsNotOpenedWhenItsDataCannotBeLoaded()
+        {
+            _shell = Shell.Start("tester");
+            // 数据库连不上：该端口没有服务
+            typeof(FactorySettings).GetField("_ConnectionString", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(FactorySettings.CurrentSettings,
+                "Data Source=127.0.0.1,1;Initial Catalog=DALDETRO;User Id=app;Password=app;Connect Timeout=2");
+            try
+            {
+                Assert.Throws<InvalidOperationException>(() => Shell.OpenByButton<frmImportCardData>(_shell, "导入刷卡数据"));
+            }
+            finally { FactorySettings.Load(); }
+
+            Assert.Single(_messages);
+        }
+
+        [Fact]
         public void DownloadFromFingerprintTerminalCutsToMinuteAndClearsItsLog()
         {
             string log = Path.Combine(Terminals, "F14370.txt");

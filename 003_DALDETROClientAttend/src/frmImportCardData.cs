@@ -130,9 +130,10 @@ namespace DALDETRO.Client.Attend
 
                 openFile.InitialDirectory = _dataXmlDirectory;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message.ToString();
+                // 载入失败时不打开画面，由打开者提示
+                throw;
             }
         }
 
