@@ -770,7 +770,7 @@ namespace DALDETRO.Client.Attend
                 if (txtType.EditValue.ToString() == "F")
                 {
                     // Clears the records in the Terminal 
-                    bool bChek = axCZKEM1.ClearGLog(connectPort);
+                    bool bChek = axCZKEM1.ClearGLog(ConvertEx.ToInt(dv[0][TDevice.ConnectPort]));
                     if (!bChek)
                         Msg.ShowInformation(LAN.GetMsg(this, "btnDownLoad6"));
                 }

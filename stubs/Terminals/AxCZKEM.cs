@@ -1,4 +1,4 @@
-// 替身：F 系列指纹考勤机的 ActiveX 控件 Axzkemkeeper.AxCZKEM（网络连接、读出刷卡记录、逐笔取出、清除记录）。
+// 替身：F 系列指纹考勤机的 ActiveX 控件 Axzkemkeeper.AxCZKEM（网络连接、读出刷卡记录、逐笔取出、清除记录、断开）。
 // Mono 的 AxHost 不能承载 ActiveX（建立句柄即抛出异常），所以这里是一个不可见的普通控件；
 // 考勤机的刷卡记录在程序目录的 Terminals\F<网络端口>.txt（见 TerminalLog）。
 using System;
@@ -72,6 +72,14 @@ namespace Axzkemkeeper
             if (_file == null) return false;
             TerminalLog.Clear(_file);
             return true;
+        }
+
+        /// <summary>
+        /// 断开与考勤机的连接
+        /// </summary>
+        public void Disconnect()
+        {
+            _file = null;
         }
 
         public void BeginInit() { }
