@@ -1177,6 +1177,9 @@ namespace DALDETRO.Client.Attend
             }
             catch (Exception)
             {
+                // 有一笔转换失败即整批不导入，由调用者提示
+                data.Rows.Clear();
+                throw;
             }
         }
 
