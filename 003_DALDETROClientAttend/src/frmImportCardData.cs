@@ -1255,6 +1255,8 @@ namespace DALDETRO.Client.Attend
             // restore path for an XML file.
             _bRenewData = true;
             btnImportFile_Click(null, null);
+            // 取消或恢复失败时也还原，以免之后的一般导入走恢复的路径
+            _bRenewData = false;
         }
 
         bool _bRefers = false;
