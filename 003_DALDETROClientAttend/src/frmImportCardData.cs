@@ -783,6 +783,8 @@ namespace DALDETRO.Client.Attend
             finally
             {
                 CCursor.ShowDefaultCursor();
+                if (txtType.EditValue.ToString() == "F")
+                    axCZKEM1.Disconnect();
                 if(_process != null)
                 {
                     _process.Close();
@@ -1306,6 +1308,8 @@ namespace DALDETRO.Client.Attend
                     }
 
                     bChk = axCZKEM1.Connect_Net(ConvertEx.ToString(dv[0][TDevice.NetAddr]), ConvertEx.ToInt(dv[0][TDevice.NetPort]));
+                    if (bChk)
+                        axCZKEM1.Disconnect();
                 }
 
                 if (bChk)
