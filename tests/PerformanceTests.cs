@@ -206,6 +206,8 @@ namespace Tests
             Assert.Equal(95m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E004'"));
             Assert.Equal(95m, master.GetDataRow(master.FocusedRowHandle)["Grade"]);
             Assert.Equal(1, master.RowCount);
+            // 查找所得列表中并入的评分已确认，不留待存
+            Assert.Equal(DataRowState.Unchanged, master.GetDataRow(master.FocusedRowHandle).RowState);
         }
 
         [Fact]

@@ -189,9 +189,9 @@ namespace DALDETRO.Client.Attend
                 DateTime startTime = DateTime.Now;
                 AddMessage(LAN.GetMsg(this, "DoSearchSummary1"));
 
-                DataTable searchTable = _DataProxy.GetSummaryBySql(sql, "Performance Business");
+                _SummaryTable = _DataProxy.GetSummaryBySql(sql, "Performance Business");
 
-                DoBindingSummaryGrid(searchTable);
+                DoBindingSummaryGrid(_SummaryTable);
                 ShowSummaryPage(true);
 
                 TimeSpan ts = DateTime.Now - startTime;
