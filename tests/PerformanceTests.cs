@@ -210,6 +210,22 @@ namespace Tests
             Assert.Equal(DataRowState.Unchanged, master.GetDataRow(master.FocusedRowHandle).RowState);
         }
 
+        // 列表中的评分已被别人删除：提示后不进入修改
+        [Fact]
+        public void GradeDeletedMeanwhileIsNotEdited()
+        {
+            Seed();
+            OpenByButton();
+            Search("D02", "", "E004");
+            Click(Actions.View);
+            TestDb.Sql("DELETE FROM dbo.Performance WHERE FiscalNo = 'E004'");
+            Click(Actions.Edit);
+
+            Assert.Equal(new[] { "没有可显示的评分明细。" }, _messages);
+            Assert.True(Find<ButtonEdit>("txtDepart").ReadOnly);
+            Assert.False(Shell.ToolButton(_shell, Actions.Save).Enabled);
+        }
+
         [Fact]
         public void LockedGradeCannotBeEdited()
         {

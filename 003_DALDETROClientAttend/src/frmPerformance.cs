@@ -249,10 +249,13 @@ namespace DALDETRO.Client.Attend
                 AssertFocusedRow();
 
                 /*database restriction*/
+                _DataBinder = null;
                 DoViewContent();
-                // DoViewContent has to run first: it loads the detail rows and throws if there are
-                // none. Only then does the proxy decide whether the focused record may be edited,
-                // before base.DoEdit switches mode.
+                // DoViewContent has to run first: it loads the detail rows and shows its own error
+                // if there are none, leaving _DataBinder null, and then no edit starts. Only then does
+                // the proxy decide whether the focused record may be edited, before base.DoEdit
+                // switches mode.
+                if (_DataBinder == null) return;
                 _DataProxy.AssertBusinessEditable(GetFocusedRow());
                 base.DoEdit();
             }
