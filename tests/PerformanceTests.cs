@@ -226,6 +226,22 @@ namespace Tests
             Assert.False(Shell.ToolButton(_shell, Actions.Save).Enabled);
         }
 
+        // 取消的修改不会在之后未查找就保存的新增中写入
+        [Fact]
+        public void CancelledEditIsNotSavedByALaterAdd()
+        {
+            Seed();
+            OpenByButton();
+            Search("D02", "", "E004");
+            Click(Actions.Edit);
+            EnterGrade("E004", "95");
+            Click(Actions.Cancel);
+            Click(Actions.Add);
+            Click(Actions.Save);
+
+            Assert.Equal(90m, TestDb.Sql("SELECT Grade FROM dbo.Performance WHERE FiscalNo = 'E004'"));
+        }
+
         [Fact]
         public void LockedGradeCannotBeEdited()
         {

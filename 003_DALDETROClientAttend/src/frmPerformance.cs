@@ -229,7 +229,7 @@ namespace DALDETRO.Client.Attend
                 // Clears rows left over from the last viewed record before entering add mode. The
                 // period is fixed to the current attendance period, and btnFind loads staff for
                 // it.
-                gcPerformance.DataSource = null;
+                gcPerformance.DataSource = _DataBinder = null;
                 this.SetEditorBindingValue(this.txtPeriod, FactorySettings.CurrentSettings.AttendPeriod);
 
                 base.DoAdd();
