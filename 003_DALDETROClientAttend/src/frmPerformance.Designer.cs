@@ -304,7 +304,7 @@ namespace DALDETRO.Client.Attend
             this.date_PeriodTo.Location = new System.Drawing.Point(466, 28);
             this.date_PeriodTo.Name = "date_PeriodTo";
             this.date_PeriodTo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.date_PeriodTo.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
             this.date_PeriodTo.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.date_PeriodTo.Properties.EditFormat.FormatString = "yyyy-MM-dd";
