@@ -969,7 +969,8 @@ namespace DALDETRO.Client.Attend
 
         /// <summary>
         /// The content is loaded before the editable check, so an exception from that check leaves
-        /// the rule shown read-only without entering Edit mode.
+        /// the rule shown read-only without entering Edit mode. A rule that cannot be loaded is not
+        /// edited either: DoViewContent shows that error and leaves no header row.
         /// </summary>
         public override void DoEdit()
         {
@@ -977,7 +978,9 @@ namespace DALDETRO.Client.Attend
             {
                 AssertFocusedRow();
 
+                _CurrentBusiness.Clear();
                 DoViewContent();               
+                if (_CurrentBusiness.Tables[TRule.TableName].Rows.Count == 0) return;
 
                 _DataProxy.AssertBusinessEditable(GetFocusedRow());
                 base.DoEdit();
