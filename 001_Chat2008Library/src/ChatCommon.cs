@@ -65,9 +65,7 @@ namespace Chat2008.Library
 	    {
 	        if (endPoint != null)
 	        {
-	            string[] endPointInfo = endPoint.ToString().Split(new char[] {':'});
-
-	            return endPointInfo;
+	            return endPoint.Split(new char[] {':'});
 	        }
 
 	        return new string[] {};
@@ -167,8 +165,7 @@ namespace Chat2008.Library
 				string path = GetImagePath() + fileName;
 				if(File.Exists(path))
 				{
-					Image img = Image.FromFile(path);
-					return img;
+					return Image.FromFile(path);
 				}
 
 				return new Bitmap(1, 1);
@@ -246,7 +243,7 @@ namespace Chat2008.Library
 		/// <returns></returns>
 		public static bool PortIsAvailable(int port)
 		{
-			bool hasSet = true;
+			bool isAvailable = true;
 			// 在系统中获取此端口是否被使用
 			IList plist = PortIsUsed();
 			
@@ -255,12 +252,12 @@ namespace Chat2008.Library
 				// 是否被占用
 				if (p == port)
 				{
-					hasSet = false;
+					isAvailable = false;
 					break;
 				}
 			}
 
-			return hasSet;
+			return isAvailable;
 		}
 		#endregion 
 	}
