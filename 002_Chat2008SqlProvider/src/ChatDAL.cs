@@ -38,7 +38,6 @@ namespace Chat2008.SqlProvider
             DataRow row = dt.Rows[0];
             if (row["IsLocked"].ToString() == "0")
             {                /////判断密码
-                string RealPwd = row["Password"].ToString();
                 if (row["Password"].ToString() == password)
                     LoginR = (int)LoginResult.Success;
                 else

@@ -33,8 +33,7 @@ namespace Chat2008.SqlProvider
         {
             get 
             {
-                string connstr = _connString;
-                return connstr; 
+                return _connString;
             }
         }
 
