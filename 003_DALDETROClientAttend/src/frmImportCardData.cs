@@ -648,7 +648,7 @@ namespace DALDETRO.Client.Attend
             }
             catch (Exception error)
             {
-                Msg.ShowInformation(error.Message.ToString());
+                Msg.ShowInformation(error.Message);
             }
         }
 
@@ -778,7 +778,7 @@ namespace DALDETRO.Client.Attend
             }
             catch (Exception error)
             {
-                Msg.ShowInformation(error.Message.ToString());
+                Msg.ShowInformation(error.Message);
             }
             finally
             {
@@ -977,7 +977,7 @@ namespace DALDETRO.Client.Attend
             }
             catch (Exception error)
             {
-                Msg.Warning(error.Message.ToString());
+                Msg.Warning(error.Message);
             }
             finally
             {

@@ -177,7 +177,7 @@ namespace DALDETRO.Client.Attend
             {
                 // On failure the search runs with no extra conditions, because the empty string is
                 // returned.
-                Msg.ShowError(ex.Message.ToString());
+                Msg.ShowError(ex.Message);
                 return string.Empty;
             }
         }

@@ -697,7 +697,7 @@ namespace DALDETRO.Client.Attend
             }
             catch (Exception ex)
             {
-                Msg.ShowError(ex.Message.ToString());
+                Msg.ShowError(ex.Message);
                 return string.Empty;
             }
         }
