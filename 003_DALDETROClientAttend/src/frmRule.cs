@@ -56,8 +56,8 @@ namespace DALDETRO.Client.Attend
         RuleProxy _DataProxy;
         private Font _Font;
         private Font _DetailFont;
-        private string _cate1;
-        private string _cate2;
+        private string _numericCategory;
+        private string _choiceCategory;
         private int _ColumnSize;
 
         public frmRule()
@@ -68,8 +68,8 @@ namespace DALDETRO.Client.Attend
             _SummaryView = gvSummary;
             _CurrentBusiness = new DataSet();
 
-            _cate1 = LAN.GetMsg(this, "FigureProject");
-            _cate2 = LAN.GetMsg(this, "SelectProject");
+            _numericCategory = LAN.GetMsg(this, "FigureProject");
+            _choiceCategory = LAN.GetMsg(this, "SelectProject");
             _Font = new Font(this.Font, FontStyle.Bold);
             _DetailFont = this.Font;
             _ColumnSize = 200;
@@ -502,9 +502,9 @@ namespace DALDETRO.Client.Attend
             _dtBinder = _DataProxy.BingdingVDetailCategory();
             if (_dtBinder != null && _dtBinder.Rows.Count > 0)
             {
-                CategoryRow r = new CategoryRow(_cate1);
+                CategoryRow r = new CategoryRow(_numericCategory);
                 vGridRuleDetail.Rows.Add(r);
-                CategoryRow r1 = new CategoryRow(_cate2);
+                CategoryRow r1 = new CategoryRow(_choiceCategory);
                 vGridRuleDetail.Rows.Add(r1);
             }
         }
@@ -512,7 +512,7 @@ namespace DALDETRO.Client.Attend
         /// <summary>
         /// Builds one editor row per setting under the two category rows made by
         /// BingdingVDetailCategoryRow, so that method must run first. Numeric SQL types go under
-        /// _cate1 with the spin editor, and text types go under _cate2 with the Y/N check editor.
+        /// _numericCategory with the spin editor, and text types go under _choiceCategory with the Y/N check editor.
         /// The type match is a lowercase substring test, so a type that contains none of the listed
         /// names gets no row. A type that contains both a numeric and a text name gets a row in
         /// both categories.
@@ -523,7 +523,7 @@ namespace DALDETRO.Client.Attend
             {
                 foreach (BaseRow r in vGridRuleDetail.Rows)
                 {
-                    if (r.Properties.Caption == _cate1)
+                    if (r.Properties.Caption == _numericCategory)
                     {
                         foreach (DataRow dataRow in _dtBinder.Rows)
                         {
@@ -543,7 +543,7 @@ namespace DALDETRO.Client.Attend
                             }
                         }
                     }
-                    else if (r.Properties.Caption == _cate2)
+                    else if (r.Properties.Caption == _choiceCategory)
                     {
                         foreach (DataRow dataRow in _dtBinder.Rows)
                         {
