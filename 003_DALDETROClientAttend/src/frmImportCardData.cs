@@ -1050,18 +1050,18 @@ namespace DALDETRO.Client.Attend
             // 0-499 and 500-999) and a remainder of 234 (rows 1000-1233). That makes three files,
             // numbered _0, _1 and _2, and the method returns 3.
             int remainderRowsCount = allData % count;
-            int less = 0;
-            int SaveRowsCount = allData / count;
-            for (int i = 0; i < SaveRowsCount; i++)
+            int batchIndex = 0;
+            int fullBatchCount = allData / count;
+            for (int i = 0; i < fullBatchCount; i++)
             {
-                DoDataXml(less * count, (less + 1) * count, ref filecount);
-                less++;
+                DoDataXml(batchIndex * count, (batchIndex + 1) * count, ref filecount);
+                batchIndex++;
             }
             if (remainderRowsCount > 0)
             {
-                // The last batch ends at allData, because less * count + remainderRowsCount equals
+                // The last batch ends at allData, because batchIndex * count + remainderRowsCount equals
                 // the total row count.
-                DoDataXml(less * count, less * count + remainderRowsCount, ref filecount);
+                DoDataXml(batchIndex * count, batchIndex * count + remainderRowsCount, ref filecount);
             }
             // Only files numbered 0 to filecount - 1 are written, and DoSave rebuilds their names
             // from this count alone.
