@@ -534,7 +534,7 @@ namespace DALDETRO.Client.Attend
                     string fileName = f.Name;
                     // The last four characters are removed as the extension, for example
                     // "CardData....xml" becomes the base name that batch files start with.
-                    string fileOneName = fileName.Substring(0, fileName.Length - 4);
+                    string fileBaseName = fileName.Substring(0, fileName.Length - 4);
 
                     if (f.Extension.ToLower() == ".xml")// 打开原始数据XML文件或更新过的XML
                     {
@@ -554,7 +554,7 @@ namespace DALDETRO.Client.Attend
                                 _DataBinder = ds.Tables[0];
                                 //转换资料
                                 SetFiscalNoNullValue();
-                                _dataXmlFileName = fileOneName;
+                                _dataXmlFileName = fileBaseName;
                                 ChgDataToXMLDetail(string.Empty);
                                 // The flag is cleared right after the restore, so the message
                                 // check below always sees false once a restore has run.
@@ -588,7 +588,7 @@ namespace DALDETRO.Client.Attend
                             // the first '_' is compared with the master file name without its
                             // extension.
                             string[] fileNames = thefileInfo[i].Name.Split('_');
-                            if (fileOneName == fileNames[0])
+                            if (fileBaseName == fileNames[0])
                             {
                                 _arDetailData.Add(thefileInfo[i].FullName);
                                 lbtDetail.Items.Add(thefileInfo[i].Name);
