@@ -362,8 +362,7 @@ namespace DALDETRO.Client.Attend
 
         private Boolean ValidatingData(DataRow summary)
         {
-            Boolean msg = true;
-            return msg;
+            return true;
         }
 
         private void txtDepart_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
