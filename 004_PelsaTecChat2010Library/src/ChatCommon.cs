@@ -26,7 +26,7 @@ namespace PelsaTec.Chat2010.Library
         {
             IPHostEntry ipEntry = Dns.GetHostEntry(Dns.GetHostName());
             IPAddress[] ip = ipEntry.AddressList;
-            //取第一个 IPv4 地址, 终结点按冒号分隔 IP 与端口
+            //取第一个 IPv4 地址
             foreach (IPAddress address in ip)
                 if (address.AddressFamily == AddressFamily.InterNetwork)
                     return address;
