@@ -57,8 +57,7 @@ namespace PelsaTec.Chat2010.Library
         {
             if (endPoint == null)
                 return new string[]{};
-            string s = endPoint.ToString();
-            return s.Split(new char[] { char.Parse(":") });
+            return endPoint.Split(new char[] { ':' });
         }
 
         public static string GetPort(string endPoint)
