@@ -133,9 +133,9 @@ namespace PelsaTec.Chat2010.Library
                     //判断数据是否正常. 读到对方关闭连接为止, 数据可能分几段到达.
                     MemoryStream ms = new MemoryStream();
                     byte[] buffer = new byte[sk.ReceiveBufferSize];
-                    int setLength;
-                    while ((setLength = sk.Receive(buffer)) > 0)
-                        ms.Write(buffer, 0, setLength);
+                    int bytesRead;
+                    while ((bytesRead = sk.Receive(buffer)) > 0)
+                        ms.Write(buffer, 0, bytesRead);
                     byte[] recv = ms.ToArray();
                     if (recv.Length <= 0)
                         continue;
