@@ -211,8 +211,8 @@ namespace PelsaTec.Chat2010.Library
             {
                 //表示消息
                 cmdMessage message = cmd as cmdMessage;
-                IMessageForm ss = GetSendMsgProxy(message.Sender);
-                if (ss == null)
+                IMessageForm proxy = GetSendMsgProxy(message.Sender);
+                if (proxy == null)
                 {
                     //没有消息代理，则直接写入该用户的历史记录.
                     this._ConnectionList.AddReceivedMessage(message.Sender, message.Content);
@@ -221,7 +221,7 @@ namespace PelsaTec.Chat2010.Library
                 }
                 else
                 {
-                    ss.ShowMessage(ShowMessageType.ShowMessage, message.Content, true);
+                    proxy.ShowMessage(ShowMessageType.ShowMessage, message.Content, true);
                 }
             }
             else if (cmd is cmdNotifyOnline)
@@ -243,22 +243,22 @@ namespace PelsaTec.Chat2010.Library
         /// </summary>
         public void ShowSendMsgForm(ChatConnection conn)
         {
-            IMessageForm ss = GetSendMsgProxy(conn.Account);
-            if (ss == null)
+            IMessageForm proxy = GetSendMsgProxy(conn.Account);
+            if (proxy == null)
             {
-                ss = frmSendMessage.Execute(this, this.CurrentConnection, conn);
-                AddSendMsgProxy(ss);
+                proxy = frmSendMessage.Execute(this, this.CurrentConnection, conn);
+                AddSendMsgProxy(proxy);
             }
 
             if (conn.ReceivedMessage.Count > 0)
             {
-                ss.ShowMessage(ShowMessageType.ShowMessage, conn.ReceivedMessage[0].ToString(), true);
+                proxy.ShowMessage(ShowMessageType.ShowMessage, conn.ReceivedMessage[0].ToString(), true);
                 conn.ReceivedMessage.RemoveAt(0);
                 if (conn.ReceivedMessage.Count <= 0)
                     this._ConnectionList.StopFlash(conn.Account);
             }
             else
-                ss.ShowMessage(ShowMessageType.SendMessage, "", true);
+                proxy.ShowMessage(ShowMessageType.SendMessage, "", true);
         }
 
         /// <summary>
@@ -280,8 +280,8 @@ namespace PelsaTec.Chat2010.Library
         {
             for (int i = 0; i <= this._SendMsgProxyList.Count - 1; i++)
             {
-                IMessageForm tmp = this._SendMsgProxyList[i] as IMessageForm;
-                if (tmp.TargetConnection.Account == account) return tmp;
+                IMessageForm proxy = this._SendMsgProxyList[i] as IMessageForm;
+                if (proxy.TargetConnection.Account == account) return proxy;
             }
             return null;
         }
