@@ -300,19 +300,19 @@ namespace PelsaTec.Chat2010.Library
         public void Logout()
         {
             cmdExit exit = new cmdExit(Loginer.Current.Account);
-            IList cns = this._ConnectionList.GetConnections();
-            while (cns.Count > 0)
+            IList connections = this._ConnectionList.GetConnections();
+            while (connections.Count > 0)
             {
-                ChatConnection conn = (ChatConnection)cns[0];
+                ChatConnection conn = (ChatConnection)connections[0];
                 if (conn.Account == this._CurrentConnection.Account)
                 {
-                    cns.Remove(conn);
+                    connections.Remove(conn);
                     continue;
                 }
 
                 //通知用户已下线
                 SendToClient(conn, exit);
-                cns.Remove(conn);
+                connections.Remove(conn);
             }
 
             this._ConnectionList.CloseAll();
@@ -326,8 +326,8 @@ namespace PelsaTec.Chat2010.Library
         /// <param name="message"></param>
         public void SendToAllClient(cmdBase message)
         {
-            IList cns = this._ConnectionList.GetConnections();
-            foreach (ChatConnection conn in cns)
+            IList connections = this._ConnectionList.GetConnections();
+            foreach (ChatConnection conn in connections)
             {
                 //自已除外
                 if (conn.Account == Loginer.Current.Account)
