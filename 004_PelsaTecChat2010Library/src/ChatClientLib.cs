@@ -289,8 +289,7 @@ namespace PelsaTec.Chat2010.Library
 
         private void AddClient(ChatConnection client)
         {
-            object obj = this._ConnectionList.GetConnection(client.Account);
-            if (obj == null)
+            if (this._ConnectionList.GetConnection(client.Account) == null)
                 this._ConnectionList.AddConnection(client);
         }
 
