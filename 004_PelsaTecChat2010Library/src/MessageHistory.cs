@@ -178,8 +178,7 @@ namespace PelsaTec.Chat2010.Library
             string filter = string.Format("((FromUser='{0}' and ToUser='{1}') or (FromUser='{2}' and ToUser='{3}'))", from, to, to, from);
             if (onlyToday)
                 filter += string.Format(" and ReceiveDate='{0}'", today);
-            DataRow[] rows = this._LocalHistory.Select(filter, TMessageHistory.ReceiveDate + "," + TMessageHistory.ReceiveTime);
-            return rows;
+            return this._LocalHistory.Select(filter, TMessageHistory.ReceiveDate + "," + TMessageHistory.ReceiveTime);
         }
 
         private static string EscapeFilter(string value)
