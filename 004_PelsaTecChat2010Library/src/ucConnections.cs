@@ -303,7 +303,7 @@ namespace PelsaTec.Chat2010.Library
         {
             for (int i = 0; i <= navBarControl.Items.Count - 1; i++)
             {
-                NavBarItem item = navBarControl.Items[i] as NavBarItem;
+                NavBarItem item = navBarControl.Items[i];
                 if (item.Tag == null) continue;
                 ChatConnection conn = item.Tag as ChatConnection;
                 if (conn.Account == account)
