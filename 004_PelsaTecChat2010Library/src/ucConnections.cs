@@ -235,7 +235,7 @@ namespace PelsaTec.Chat2010.Library
             if (_flashs.IndexOf(nbi) < 0)  _flashs.Add(nbi);           
         }
 
-        private int _CurrentFlagStep = 0;
+        private int _CurrentFlashStep = 0;
 
         private void OnTimerTick(object sender, EventArgs e)
         {
@@ -334,9 +334,9 @@ namespace PelsaTec.Chat2010.Library
         private int GetFlashStep()
         {
             int[] imgIndexs = { 0, 4, 0, 3 };
-            _CurrentFlagStep++;
-            if (_CurrentFlagStep == 4) _CurrentFlagStep = 0; 
-            return imgIndexs[_CurrentFlagStep];
+            _CurrentFlashStep++;
+            if (_CurrentFlashStep == 4) _CurrentFlashStep = 0; 
+            return imgIndexs[_CurrentFlashStep];
         }
 
         #region 点击事件
