@@ -432,8 +432,6 @@ namespace DALDETRO.Client.Attend {
 				// The editor setup walks _Elements, so it has to follow DoCreateElementList.
 				DoPrepareLookupControl();
 				DoBindShiftData(this._ShiftData);
-				int k = fromParam ;
-				int toDay = toParam ;
 
 				if( _scheduleType == ScheduleType.ByWeek ){
 					this.DoSetNavigatorVisible(false);
@@ -447,7 +445,7 @@ namespace DALDETRO.Client.Attend {
 				int i = 1;
 				// Cells fill left to right, seven per row. toParam 10 fills P_1X1 to P_7X1 and
 				// then P_1X2 to P_3X2.
-				while ( i <= toDay ) {			
+				while ( i <= toParam ) {			
 				
 					if(chauDocFrom > 7) {
 						chauDocFrom = 1;
@@ -522,8 +520,7 @@ namespace DALDETRO.Client.Attend {
 				// matching lbl_1 as Sunday. A range starting on a Wednesday begins at P_4X1 and
 				// leaves P_1X1 to P_3X1 hidden. A 31-day range starting on a Saturday runs from
 				// P_7X1 to P_2X6, the last cell the grid has.
-				int chauDocFrom = (int)fromDate.DayOfWeek + 1;
-				int chauDoc = chauDocFrom ;
+				int chauDoc = (int)fromDate.DayOfWeek + 1;
 				int y = 1;
 				int x = 1;
 				while(x <= _DaysInSpan) {
