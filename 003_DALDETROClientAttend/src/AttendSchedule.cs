@@ -289,13 +289,13 @@ namespace DALDETRO.Client.Attend {
 				// header P4 and cells whose names start with "P_4".
 				int weekDay = (int)DateTime.Today.DayOfWeek + 1 ;
 				foreach(Control c in pContrainer.Controls) {
-					string temp = "P_"+weekDay ;
+					string columnPrefix = "P_"+weekDay ;
 					if(c.Name == "P"+weekDay) {
 						c.BackColor = System.Drawing.Color.FromName("GradientInactiveCaption");
 						(c as DevExpress.XtraEditors.PanelControl).BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
 					}
-					// temp is "P_" plus the column digit, so "P_4" matches P_4X1 to P_4X5.
-					if(DoIsElement(c) && (c.Name.Substring(0,temp.Length) == temp)) {
+					// columnPrefix is "P_" plus the column digit, so "P_4" matches P_4X1 to P_4X5.
+					if(DoIsElement(c) && (c.Name.Substring(0,columnPrefix.Length) == columnPrefix)) {
 						(c as DevExpress.XtraEditors.PanelControl).BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
 					}
 					if(DoIsElement(c)) {
@@ -440,21 +440,21 @@ namespace DALDETRO.Client.Attend {
 					this.DoHideWeekTitle();
 				}
 
-				int chauDocFrom = 1;
+				int column = 1;
 				int y = 1;
 				int i = 1;
 				// Cells fill left to right, seven per row. toParam 10 fills P_1X1 to P_7X1 and
 				// then P_1X2 to P_3X2.
 				while ( i <= toParam ) {			
 				
-					if(chauDocFrom > 7) {
-						chauDocFrom = 1;
+					if(column > 7) {
+						column = 1;
 						y ++;
 					}
 
-					string cName = "P_" + chauDocFrom.ToString() + "X" + y.ToString();
+					string cellName = "P_" + column.ToString() + "X" + y.ToString();
 
-					PanelControl pc = DoGetElement(cName);
+					PanelControl pc = DoGetElement(cellName);
 					if(pc == null) { i ++ ; continue ; }
 					ResetElement(pc);
 
@@ -468,7 +468,7 @@ namespace DALDETRO.Client.Attend {
 						(pc.Tag as ScheduleElement).SetValue(i,_ShowElementLabel);
 					}
 					pc.Visible = true;
-					chauDocFrom ++ ;
+					column ++ ;
 					i ++ ;
 				}
 				pContrainer.EndInit();
@@ -511,31 +511,31 @@ namespace DALDETRO.Client.Attend {
 				DoCreateElementList();
 				DoPrepareLookupControl();
 				DoBindShiftData(this._ShiftData);
-				TimeSpan _TimeSpan = toDate - fromDate;
+				TimeSpan span = toDate - fromDate;
 				// The range is inclusive of both ends: the 1st to the 31st gives 31 days. If
 				// toDate is before fromDate the count is zero or less, the loop does not run and
 				// every cell stays hidden.
-				int _DaysInSpan = _TimeSpan.Days + 1;
+				int daysInSpan = span.Days + 1;
 				// Sunday is DayOfWeek 0, so adding 1 puts each date under its weekday column,
 				// matching lbl_1 as Sunday. A range starting on a Wednesday begins at P_4X1 and
 				// leaves P_1X1 to P_3X1 hidden. A 31-day range starting on a Saturday runs from
 				// P_7X1 to P_2X6, the last cell the grid has.
-				int chauDoc = (int)fromDate.DayOfWeek + 1;
+				int column = (int)fromDate.DayOfWeek + 1;
 				int y = 1;
 				int x = 1;
-				while(x <= _DaysInSpan) {
-					if(chauDoc > 7) {
-						chauDoc = 1 ;
+				while(x <= daysInSpan) {
+					if(column > 7) {
+						column = 1 ;
 						y ++ ;
 					}
-					string cPane = "P_" + chauDoc.ToString() + "X" + y.ToString();
-					PanelControl pTimetable = DoGetElement(cPane);
-					if(pTimetable == null) { x ++ ; continue ; }
-					ResetElement(pTimetable);
-					(pTimetable.Tag as ScheduleElement).SetValue(fromDate,_ShowElementLabel);
-					pTimetable.Visible = true;
+					string cellName = "P_" + column.ToString() + "X" + y.ToString();
+					PanelControl cell = DoGetElement(cellName);
+					if(cell == null) { x ++ ; continue ; }
+					ResetElement(cell);
+					(cell.Tag as ScheduleElement).SetValue(fromDate,_ShowElementLabel);
+					cell.Visible = true;
 
-					chauDoc = chauDoc + 1;
+					column = column + 1;
 					fromDate = fromDate.AddDays(1);
 					x ++ ;
 				}
